@@ -1,0 +1,9 @@
+namespace GalveVia.Common
+{
+    public enum ReportBackShippingNumbersType
+    {
+        KolliNumber,
+        ConsignmentNumber,
+        ConsignmentAndKolliNumber
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace GalveVia.Enteties
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    class SpecialService
+    {
+    }
+}

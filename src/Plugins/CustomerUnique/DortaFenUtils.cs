@@ -1,0 +1,64 @@
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using GalveVia.Enteties;
+using System.Windows.Forms;
+using GalveVia.Common;
+using GalveVia.Systems.NShift;
+using GalveVia.Systems.VismaAdministration.Model.Adk.Domain;
+using GalveVia.Systems.VismaAdministration.Model.Adk;
+using GalveVia.Systems.VismaAdministration.Model.Adk.Utils;
+
+
+namespace GalveVia.Plugins.CustomerUnique
+{
+    public class DortaFenUtils
+    {
+        /// <summary>
+        /// Posts only when the customer setting matches exactly; it always returns the same export
+        /// file so the call can be chained.
+        /// </summary>
+        public static NShiftExportFile SendToDortaFen(NShiftExportFile nShiftExportFile)
+        {
+
+            if (Properties.Settings.Default.CustomerUnique == "Sport&Fritid")
+            {
+                SendReportFileHttp(nShiftExportFile.File.fullPath);
+            }
+            return nShiftExportFile;
+        }
+
+
+        private static bool SendReportFileHttp(string reportFilePath)
+        {
+            if (File.Exists(reportFilePath))
+            {
+                // The file content is placed into the form body as it is, without URL encoding.
+                string postData = string.Format("trackingNumbers={0}", File.ReadAllText(reportFilePath));
+                string url = "http://shop.example/catalog/orderfeedback.php";
+                HttpWebRequest wrObject = (HttpWebRequest)WebRequest.Create(url);
+                wrObject.Method = "POST";
+
+                // Create a new encoding.
+                ASCIIEncoding encoding = new ASCIIEncoding();
+                // ASCII encoding turns characters outside ASCII into '?'.
+                byte[] post = encoding.GetBytes(postData);
+
+                wrObject.ContentType = "application/x-www-form-urlencoded";
+                wrObject.ContentLength = post.Length;
+
+                Stream newStream = wrObject.GetRequestStream();
+                // Send the data.
+                newStream.Write(post, 0, post.Length);
+
+                // Get a response from the site.
+                WebResponse resp = wrObject.GetResponse();
+                StreamReader loResponseStream = new StreamReader(resp.GetResponseStream());
+                string res = loResponseStream.ReadToEnd();
+            }
+            // Returns true in every case, including when the file does not exist.
+            return true;
+        }
+    }
+}
