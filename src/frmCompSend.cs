@@ -611,7 +611,7 @@ namespace GalveVia
         private void frmCompSend_FormClosed(object sender, FormClosedEventArgs e)
         {
             Properties.Settings.Default.Save();
-            ErrorClass reterr = VismaConnectManager.CloseVismaConnection();
+            VismaConnectManager.CloseVismaConnection();
             Application.Exit();
         }
 
@@ -731,7 +731,7 @@ namespace GalveVia
 
         private void frmCompSend_FormClosing(object sender, FormClosingEventArgs e)
         {
-            ErrorClass reterr = VismaConnectManager.CloseVismaConnection();
+            VismaConnectManager.CloseVismaConnection();
         }
 
         private void btnSend_Click(object sender, EventArgs e)

@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using GalveVia.Enteties;
-using GalveVia.Enteties.Frakt;
-using GalveVia.Classes;
 using GalveVia.Common;
 using System.Linq;
 using SList = GalveVia.Common.SList<GalveVia.Enteties.KSetting>; 

@@ -1,7 +1,6 @@
 using GalveVia.Common;
 using GalveVia.Managers;
 using GalveVia.Systems.NShift;
-using GalveVia.Systems.Visma;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,11 +8,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using static GalveVia.Common.FormUtils;
-using static GalveVia.Common.Common;
 using GalveVia.Enteties;
-using static GalveVia.LanguageDependentTexts;
-using GalveVia.Systems.Visma.Model;
-using GalveVia.Systems.Unifaun;
 using GalveVia.Systems.VismaAdministration.Model;
 using System.IO;
 
@@ -260,7 +255,7 @@ namespace GalveVia
 
             // Closing this window ends the whole application, so the Adk session is closed first,
             // before Application.Exit.
-            Adk.Api.AdkClose();
+            VismaConnectManager.CloseVismaConnection();
 
             Application.Exit();
         }

@@ -1,4 +1,3 @@
-using GalveVia.Systems.VismaAdministration.Model.Adk.Domain;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

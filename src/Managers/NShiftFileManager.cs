@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using GalveVia.Common;
-using GalveVia.Common.Services;
 using GalveVia.Enteties;
 using GalveVia.Systems.NShift;
 using Forms = System.Windows.Forms;

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using GalveVia.Common.Reports;
 
 namespace GalveVia.Common.MyPages
 {

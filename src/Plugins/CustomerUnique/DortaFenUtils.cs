@@ -6,7 +6,6 @@ using GalveVia.Enteties;
 using System.Windows.Forms;
 using GalveVia.Common;
 using GalveVia.Systems.NShift;
-using GalveVia.Systems.VismaAdministration.Model.Adk.Domain;
 using GalveVia.Systems.VismaAdministration.Model.Adk;
 using GalveVia.Systems.VismaAdministration.Model.Adk.Utils;
 

@@ -1,7 +1,6 @@
 using System;
 using GalveVia.Common;
 using GalveVia.Enteties;
-using GalveVia.Systems.VismaAdministration.Model.Adk.Domain;
 
 namespace GalveVia.Systems.NShift
 {

@@ -1,6 +1,5 @@
 using GalveVia.Common;
 using GalveVia.Enteties;
-using GalveVia.Systems.VismaAdministration.Model.Adk.Domain;
 
 namespace GalveVia.Systems.NShift
 {

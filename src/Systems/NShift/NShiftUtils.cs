@@ -1,10 +1,8 @@
 using System;
 using GalveVia.Common;
 using GalveVia.Enteties;
-using GalveVia.Systems.VismaAdministration.Model.Adk.Domain;
 using static GalveVia.Common.AppFilesUtils;
 using static GalveVia.Common.Xml;
-using static GalveVia.Common.SList;
 
 namespace GalveVia.Systems.NShift
 {

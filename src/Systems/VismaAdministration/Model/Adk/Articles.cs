@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using Serilog;
-using GalveVia.Systems.VismaAdministration.Model.Settings.ProgramState;
 
 #nullable disable
 

@@ -1,4 +1,3 @@
-using GalveVia.Infrastructure;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

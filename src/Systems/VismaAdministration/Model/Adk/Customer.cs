@@ -436,9 +436,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
         public string CustomerName
         {
             get { return GetFieldValueAsString((int)CodeCustomer.eCodeCustomerName); }
-            // Only the customer name is written with the 8-bit code page flag; other text fields
-            // use the default conversion.
-            set { SetFieldValueFromString((int)CodeCustomer.eCodeCustomerName, value, is8BitCodePage: true); }
+            set { SetFieldValueFromString((int)CodeCustomer.eCodeCustomerName, value); }
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GalveVia.Systems.VismaAdministration.Model.Adk.Domain;
 using System;
 
 namespace GalveVia.Systems.VismaAdministration.Model.Adk

@@ -1,4 +1,3 @@
-using GalveVia.Systems.VismaAdministration.Model.Adk.Domain;
 using GalveVia.Systems.VismaAdministration.Model.Adk.Utils;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using GalveVia.Systems.VismaAdministration.Model.Adk.Display;
-using GalveVia.Systems.VismaAdministration.Model.Adk.Domain;
 
 namespace GalveVia.Systems.VismaAdministration.Model.Adk
 {

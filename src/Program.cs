@@ -1,0 +1,13 @@
+using System;
+
+namespace GalveVia
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main(string[] args)
+        {
+            GalveViaLauncher.Create(args).Init().Launch();
+        }
+    }
+}
