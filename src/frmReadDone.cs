@@ -22,7 +22,9 @@ namespace GalveVia
         private void frmReadDone_FormClosing(object sender, FormClosingEventArgs e)
         {
             Api.AdkClose();
-            Application.Exit();
+            // Mono's Application.Exit raises FormClosing again with this reason.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
     }
 }
