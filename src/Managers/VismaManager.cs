@@ -2110,7 +2110,8 @@ namespace GalveVia.Managers
         }
 
         static SList<string> ShippingNumbers(ReportModel reportModel, string comment) {
-            return reportModel.ConsignmentAndKolliNumbers.FlatMap<string>(consignmentAndKolliNumber => ShippingNumbers(consignmentAndKolliNumber, comment));
+            // Parcels of one consignment share its number, which is written once.
+            return SList<string>.WithValues(reportModel.ConsignmentAndKolliNumbers.FlatMap<string>(consignmentAndKolliNumber => ShippingNumbers(consignmentAndKolliNumber, comment)).Distinct());
         }
 
         static SList<string> ShippingNumbers(ConsignmentAndKolliNumber consignmentAndKolliNumber, string comment){
