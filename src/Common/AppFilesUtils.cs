@@ -43,7 +43,8 @@ namespace GalveVia.Common
 
         public static SFile GalveViaExe()
         {
-            return SFile.Open(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName);
+            // Mono: the process's main module is mono itself; the program is this assembly.
+            return SFile.Open(Type.GetType("Mono.Runtime") != null ? Assembly.GetExecutingAssembly().Location : System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName);
         }
 
         /// <summary>

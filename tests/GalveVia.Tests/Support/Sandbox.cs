@@ -23,6 +23,12 @@ namespace GalveVia.Tests.Support
         public SFile Shared { get; }
         public SFile Settings { get; }
 
+        // Mono keeps the registry as files; the tests get a store of their own, which Mono takes
+        // from this variable when the registry is first touched in the process.
+        public static readonly string RegistryPath = Path.Combine(Path.GetTempPath(), "galvevia-tests", "registry");
+
+        static Sandbox() => Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", RegistryPath);
+
         public Sandbox(string companyFileText = Seeds.Company)
         {
             CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("sv-SE");

@@ -1,0 +1,44 @@
+using System.IO.Compression;
+using System.Linq;
+using GalveVia.Common;
+using GalveVia.Tests.Support;
+using Xunit;
+
+namespace GalveVia.Tests
+{
+    public class ReportTests
+    {
+        [Fact]
+        public void ReportZipsSettingsAndNShiftFilesAndKeepsTheZipWhenItCannotBeSent()
+        {
+            using (var sandbox = new Sandbox())
+            {
+                SFile sharedSettings = sandbox.Root.Child("Delade inställningar");
+                SFile reportFiles = sandbox.Root.Child("Rapport"), shipmentFiles = sandbox.Root.Child("UO");
+                sharedSettings.Child("MyServices.xml").Write("<MyServices />");
+                reportFiles.Child("rapport.txt").Write("O1001;K1;C1");
+                reportFiles.Child("Arkiv").Child("gammal.txt").Write("O1000;K0;C0");
+                shipmentFiles.Child("UT1.xml").Write("<data />");
+                sandbox.LocalIni.Write("PATH", "CommonSettingsPath", sharedSettings.fullPath);
+                sandbox.LocalIni.Write("PATH", "ReportFilePath", reportFiles.fullPath);
+                sandbox.LocalIni.Write("PATH", "UOFilePath", shipmentFiles.fullPath);
+                SFile reports = sandbox.Settings.Child("Reports");
+                reports.Child("GalveViaReport-2000-01-01_00-00.zip").Write("old");
+
+                TestLauncher launcher = null;
+                Ui ui = Ui.Run(() => launcher = (TestLauncher)TestLauncher.Start(TestLauncher.Arguments(sandbox, "3", "1001", "REPORT")).Launch());
+
+                Assert.True(ui.Error == null, ui.Error?.ToString());
+                Assert.True(launcher.State.Succeeded());
+                SFile zip = reports.Children().Single();
+                Assert.Equal("Felrapporten kunde inte skickas. Den finns sparad i " + zip.fullPath, ui.MessagesText);
+                using (ZipArchive archive = ZipFile.OpenRead(zip.fullPath))
+                {
+                    string[] entries = archive.Entries.Select(entry => entry.FullName.Replace('\\', '/')).ToArray();
+                    Assert.Equal(new[] { "local/GalveVia.ini", "nshift/UT1.xml", "nshift/rapport.txt", "shared/MyServices.xml" },
+                        entries.Where(entry => !entry.StartsWith("local/Log")).OrderBy(entry => entry, System.StringComparer.Ordinal));
+                }
+            }
+        }
+    }
+}
