@@ -84,6 +84,12 @@ namespace GalveVia
             this.leveransAnvisning1 =leveransAnvisning1;
 
             _kollis = new List<Kolli>();
+
+            bindingSource1.DataSource = _kollis;
+            this.dgvKollis.DataSource = bindingSource1;
+
+            cmbCustomsDocumentType.DataSource = FormUtils.DataSourceItems<CustomsDocumentType>();
+            cmbCustomsImortExportType.DataSource = FormUtils.DataSourceItems<CustomsImportExportType>();
         }
 
         private void frmCompSend_Load(object sender, EventArgs e)

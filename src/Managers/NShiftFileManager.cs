@@ -715,7 +715,8 @@ namespace GalveVia.Managers
                 fileName = fileName.Replace("\\", "");
                 fileName = fileName.Replace("/", "");
                 var UnifaunFile = filePath + "\\" + fileName;
-                var aFileEncoding = System.Text.Encoding.Default;
+                // Written in ISO-8859-1, as the header line below declares.
+                var aFileEncoding = System.Text.Encoding.GetEncoding("ISO-8859-1");
 
                 var sw = new System.IO.StreamWriter(UnifaunFile, false, aFileEncoding);
 

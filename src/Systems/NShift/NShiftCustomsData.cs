@@ -27,17 +27,17 @@ namespace GalveVia.Systems.NShift
 
         /// <summary>
         /// The total depends on the parcel choice. With the "total for all parcels" option chosen,
-        /// each weight is added as is; otherwise each weight is multiplied by the parcel count. For
+        /// each weight is added as is; otherwise each weight is multiplied by its entry's parcel count. For
         /// example, one entry of 2.5 with NumOfKolli "3" gives 7.5. A count that cannot be parsed
         /// counts as 1, and a weight that cannot be parsed counts as 0.
         /// </summary>
         public decimal TotalWeigth()         
         {
             decimal totalWeight = default;
-            int numberOfKolli = ParseUtils.ParseInt(CompleteSettings.NumOfKolli, 1);
 
             foreach (Kolli kolli in CompleteSettings.Kollis)
             {
+                int numberOfKolli = ParseUtils.ParseInt(kolli.NumOfKolli, 1);
                 var weight = ParseUtils.ParseDecimal(kolli.Weight, decimal.Zero);
                 if (IsTotalWeight())
                 {
