@@ -73,9 +73,8 @@ namespace GalveVia.Managers
                 fileName = fileName.Replace("\\", "");
                 fileName = fileName.Replace("/", "");
                 var UnifaunFile = filePath + "\\" + fileName;
-                // The bytes are written in the system ANSI code page, while the header line below
-                // declares ISO-8859-1. The receiving side decodes using that declaration.
-                var aFileEncoding = System.Text.Encoding.Default;
+                // The bytes are written in ISO-8859-1, the encoding the header line below declares.
+                var aFileEncoding = System.Text.Encoding.GetEncoding("ISO-8859-1");
 
                 var sw = new System.IO.StreamWriter(UnifaunFile, false, aFileEncoding);
                 sw.WriteLine("<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?>");
@@ -574,7 +573,7 @@ namespace GalveVia.Managers
 
                         if (ks.SettingCode == "Weight")
                         {
-                            var weightUnit = iniFileManager.Read("MISC", "WeightUnit");
+                            var weightUnit = sharedOrlocalGalveViaIniFileManager.Read("MISC", "WeightUnit");
                             var vweight = "";
                             // Only the units "Kg" and "Gram" are converted, and only for a
                             // positive weight. In any other case the setting's default weight is
@@ -678,7 +677,7 @@ namespace GalveVia.Managers
                 filePath = iniFileManager.Read("PATH", "UOFilePath");
                 var printerId = iniFileManager.Read("EXTRA", "PrinterId");
                 if (!string.IsNullOrWhiteSpace(orderToSend.Printer)) printerId = orderToSend.Printer;
-                // Unlike the quick path, the weight unit here is read from the shared-or-local
+                // As on the quick path, the weight unit here is read from the shared-or-local
                 // settings.
                 var weightUnit = sharedOrlocalGalveViaIniFileManager.Read("MISC", "WeightUnit");
 
