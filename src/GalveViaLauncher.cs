@@ -6,6 +6,7 @@ using GalveVia.Systems.VismaAdministration;
 using GalveVia.UI;
 using System;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 
 namespace GalveVia
 {
@@ -247,11 +248,13 @@ namespace GalveVia
         }
 
         /// <summary>
-        /// Every failure path ends here, so the error is both logged and stored in the state.
+        /// Every failure path ends here, so the error is logged, shown to the user and stored in
+        /// the state.
         /// </summary>
         private void Fail(GalveViaStartException exception)
         {
             Log.Error($"Completed {ActionString()} action with exception: ", exception);
+            MessageBox.Show(exception.Message, GalveViaUtils.GetName());
 
             State.Fail(exception);
         }

@@ -36,15 +36,20 @@ namespace GalveVia.Tests
             }
         }
 
-        [Fact]
-        public void ALaunchThatCannotStartFailsWithItsMessage()
+        [Theory]
+        [InlineData("3", "1001", "7", "Unknown action 7")]
+        [InlineData("3", "", "KOMP", "Du måste markera")]
+        [InlineData("3", "1005", "DIR", "redigeringsläge")]
+        [InlineData("", "", "DIR", "Programmet ska startas")]
+        public void ALaunchThatCannotStartFailsAndShowsItsMessage(string type, string number, string action, string message)
         {
             using (var sandbox = new Sandbox())
             {
-                Assert.Equal("Unknown action 7", Launch(TestLauncher.Arguments(sandbox, "3", "1001", "7")).launcher.State.Error.Value().Message);
-                Assert.StartsWith("Programmet ska startas", Launch("", "", "3", "1001", "DIR").launcher.State.Error.Value().Message);
-                Assert.StartsWith("Du måste markera", Launch(TestLauncher.Arguments(sandbox, "3", "", "KOMP")).launcher.State.Error.Value().Message);
-                Assert.Contains("redigeringsläge", Launch(TestLauncher.Arguments(sandbox, "3", "1005", "DIR")).launcher.State.Error.Value().Message);
+                string[] arguments = type == "" ? new[] { "", "", "3", "1001", action } : TestLauncher.Arguments(sandbox, type, number, action);
+                var (launcher, ui) = Launch(arguments);
+
+                Assert.Contains(message, launcher.State.Error.Value().Message);
+                Assert.Contains(message, ui.MessagesText);
             }
         }
     }
