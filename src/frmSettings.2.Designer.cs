@@ -908,6 +908,7 @@ namespace GalveVia
             dataGridViewMyLevSatt.Size = new System.Drawing.Size(567, 195);
             dataGridViewMyLevSatt.TabIndex = 14;
             dataGridViewMyLevSatt.TabStop = false;
+            dataGridViewMyLevSatt.DoubleClick += dataGridViewMyLevSatt_DoubleClick;
             // 
             // btnAddLevSatt
             // 
@@ -1152,6 +1153,7 @@ namespace GalveVia
             cmbVismaLevSatt.Name = "cmbVismaLevSatt";
             cmbVismaLevSatt.Size = new System.Drawing.Size(120, 22);
             cmbVismaLevSatt.TabIndex = 10;
+            cmbVismaLevSatt.SelectedIndexChanged += cmbUnifanLevSatt_SelectedIndexChanged;
             // 
             // btnSaveLevSatt
             // 

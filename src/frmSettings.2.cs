@@ -114,12 +114,14 @@ namespace GalveVia
             }
 
             Service mittService = new Service();
-            NoteInfoItem noteInfo = new NoteInfoItem();
+            // The service gets its own copy of the notice choices, so marking a choice unused here
+            // does not change the choices shown for, or added with, another delivery method.
+            NoteInfoItem noteInfo = new NoteInfoItem { LevCode = _currentNoteInfoItem.LevCode, NoteChoiceList = _currentNoteInfoItem.NoteChoiceList?.Select(choice => new NoteChoice { UniCode = choice.UniCode, UseCode = choice.UseCode, Type = choice.Type, Prio = choice.Prio }).ToArray() };
 
             //Om inget avisinfo skickats från Visma så har vi inte någon avisering denna gång.
-            if (_currentNoteInfoItem.NoteChoiceList != null && _currentNoteInfoItem.NoteChoiceList.Length > 0)
+            if (noteInfo.NoteChoiceList != null && noteInfo.NoteChoiceList.Length > 0)
             {
-                foreach (NoteChoice item in _currentNoteInfoItem.NoteChoiceList)
+                foreach (NoteChoice item in noteInfo.NoteChoiceList)
                 {
                     switch (item.Type)
                     {
@@ -157,10 +159,7 @@ namespace GalveVia
                 }
             }
 
-            // The service keeps a reference to the shared _currentNoteInfoItem rather than a copy.
-            // Services added later from the same note info share the same object and its UseCode
-            // changes. The local noteInfo is not used.
-            mittService.NoteInfo = _currentNoteInfoItem;
+            mittService.NoteInfo = noteInfo;
             mittService.PrintFavorit = txtPrintFavorite.Text;
 
             if (rdbParcel.Checked)
@@ -482,6 +481,17 @@ namespace GalveVia
 
         }
 
+        #endregion
+        #region dataGridViewMyLevSatt_DoubleClick
+        private void dataGridViewMyLevSatt_DoubleClick(object sender, EventArgs e)
+        {
+            // A double-click on a delivery method opens the special add-ons of its nShift code,
+            // the code frmCompSend looks them up by.
+            if (dataGridViewMyLevSatt.SelectedRows.Count > 0)
+            {
+                new frmSpecialAdd(dataGridViewMyLevSatt.SelectedRows[0].Cells[1].Value.ToString()).ShowDialog();
+            }
+        }
         #endregion
         #region tabPage3_Enter
 

@@ -287,7 +287,6 @@ namespace GalveVia
         private void btnSaveFtgSettings_Click(object sender, EventArgs e)
         {
             IniFileManager localSTmanager = AppFilesUtils.LocalGalveViaIniFileManager();
-            IniFileManager sharedManager = AppFilesUtils.SharedOrLocalGalveViaIniFileManager();
 
             // Both folders are created if missing, so the ini writes below do not fail on a first
             // run or an empty shared path.
@@ -295,6 +294,10 @@ namespace GalveVia
             {
                 System.IO.Directory.CreateDirectory(Path.GetDirectoryName(localSTmanager.filePath));
             }
+            // The shared path is saved first, so the shared values below go to the folder just
+            // chosen, where the send screens and the next load read them.
+            localSTmanager.Write("PATH", "CommonSettingsPath", tbCommonSettingsPath.Text);
+            IniFileManager sharedManager = AppFilesUtils.SharedOrLocalGalveViaIniFileManager();
             if (!System.IO.Directory.Exists(Path.GetDirectoryName(sharedManager.filePath)))
             {
                 System.IO.Directory.CreateDirectory(Path.GetDirectoryName(sharedManager.filePath));
@@ -326,8 +329,6 @@ namespace GalveVia
                 sharedManager.Write("COD", "Faktura", "INrCNr");
             if (rdbCodOcrNr.Checked)
                 sharedManager.Write("COD", "Faktura", "OcrNr");
-
-            localSTmanager.Write("PATH", "CommonSettingsPath", tbCommonSettingsPath.Text);
 
             // Sender IDs are saved from the grid together with the other settings, so rows added
             // or removed take effect only when this button is pressed.
