@@ -29,10 +29,6 @@ namespace GalveVia.Tests
             return uo;
         }
 
-        // The user's steps run after the timer's tick, so that the message boxes they open are handled too.
-        private static Func<Form, bool> Later<T>(Action<T> user) where T : Form =>
-            Ui.On<T>(form => form.BeginInvoke(new Action(() => user(form))));
-
         /// <summary>
         /// Starts KOMP, lets the user fill the screen and press Send; returns the messages shown and
         /// the launcher's refusal.
@@ -41,7 +37,7 @@ namespace GalveVia.Tests
         {
             string[] arguments = TestLauncher.Arguments(sandbox, type, number, "KOMP").Concat(extra).ToArray();
             GalveViaLauncher launcher = null;
-            var ui = Ui.Run(() => launcher = TestLauncher.Start(arguments).Launch(), Later<frmCompSend>(form =>
+            var ui = Ui.Run(() => launcher = TestLauncher.Start(arguments).Launch(), Ui.On<frmCompSend>(form =>
             {
                 try
                 {
@@ -72,7 +68,7 @@ namespace GalveVia.Tests
 
         private static void SaveSpecial(Action<frmSpecialAdd> user)
         {
-            var ui = Ui.Run(() => new frmSpecialAdd("P19").ShowDialog(), Later<frmSpecialAdd>(form =>
+            var ui = Ui.Run(() => new frmSpecialAdd("P19").ShowDialog(), Ui.On<frmSpecialAdd>(form =>
             {
                 user(form);
                 Ui.Invoke(form, "btnSaveLevSatt_Click");

@@ -131,7 +131,7 @@ namespace GalveVia.Tests
             {
                 SFile folder = Settings(sandbox, leftOut);
                 // The click is posted so that the Ui timer, free again, can close the message it shows.
-                Ui ui = Launch(sandbox, "3", number, "DIR", Ui.On<frmQuickSend>(form => form.BeginInvoke(new Action(() => { Ui.Invoke(form, "btnQuickSend_Click"); form.Close(); }))));
+                Ui ui = Launch(sandbox, "3", number, "DIR", Ui.On<frmQuickSend>(form => { Ui.Invoke(form, "btnQuickSend_Click"); form.Close(); }));
 
                 Assert.Contains(message, ui.MessagesText);
                 Assert.Empty(folder.Children());

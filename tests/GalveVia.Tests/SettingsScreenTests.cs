@@ -16,25 +16,20 @@ namespace GalveVia.Tests
     /// </summary>
     public class SettingsScreenTests
     {
-        private readonly List<Exception> errors = new List<Exception>();
-
         /// <summary>
-        /// Does what the user does once the window has settled. It runs after the Ui handler has
-        /// returned, since Mono does not tick the Ui timer again inside its own Tick, so a message
-        /// box shown from within a handler would never be answered.
+        /// Does what the user does once the window has settled, then closes it.
         /// </summary>
-        private Func<Form, bool> User<T>(Action<T> user) where T : Form => Ui.On<T>(form => form.BeginInvoke((MethodInvoker)(() =>
+        private static Func<Form, bool> User<T>(Action<T> user) where T : Form => Ui.On<T>(form =>
         {
             try { user(form); }
-            catch (Exception exception) { errors.Add(exception); }
             finally { form.Close(); }
-        })));
+        });
 
         private Ui Settings(Sandbox sandbox, Action<frmSettings> user, params Func<Form, bool>[] handlers)
         {
             Ui ui = Ui.Run(() => Application.Run(new frmSettings(sandbox.Company.fullPath, sandbox.Shared.fullPath)),
                 handlers.Concat(new[] { User(user) }).ToArray());
-            Assert.True(ui.Error == null && errors.Count == 0, ui.Error?.ToString() + string.Join("\n", errors));
+            Assert.True(ui.Error == null, ui.Error?.ToString());
             return ui;
         }
 

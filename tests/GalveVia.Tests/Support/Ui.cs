@@ -42,7 +42,10 @@ namespace GalveVia.Tests.Support
         }
 
         /// <summary>
-        /// A handler that takes the first window of type T and does what the user does on it.
+        /// A handler that takes the first window of type T and does what the user does on it. The
+        /// steps run after the timer's tick: Mono does not tick a timer inside its own Tick, so a
+        /// message box the steps open would otherwise never be handled. An exception in them is the
+        /// run's Error.
         /// </summary>
         public static Func<Form, bool> On<T>(Action<T> user) where T : Form
         {
@@ -51,7 +54,7 @@ namespace GalveVia.Tests.Support
             {
                 if (done || !(form is T)) return false;
                 done = true;
-                user((T)form);
+                form.BeginInvoke(new Action(() => user((T)form)));
                 return true;
             };
         }
