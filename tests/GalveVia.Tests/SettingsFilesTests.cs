@@ -51,8 +51,13 @@ namespace GalveVia.Tests
         }
     }
 
-    public class LicenceFileTests : MyPagesUtils
+    public class LicenceFileTests
     {
+        private class LicenceFile : MyPagesUtils
+        {
+            public static void Use(SFile file) => SeltetorLicenseFile = file;
+        }
+
         private const string ExpiredLicence =
             "<Licenses><License><ID>1</ID><LicenseStatus>ACTIVE</LicenseStatus><LicenseExpires>2020-01-01</LicenseExpires>" +
             "<Connections><Connection><ID>1</ID><SKU>transport-client-1</SKU></Connection></Connections></License></Licenses>";
@@ -62,8 +67,8 @@ namespace GalveVia.Tests
         {
             using (var sandbox = new Sandbox())
             {
-                SeltetorLicenseFile = sandbox.Settings.Child("seltetor.license").CreateFile();
-                Assert.False(CheckLocalMyPagesLicense());
+                LicenceFile.Use(sandbox.Settings.Child("seltetor.license").CreateFile());
+                Assert.False(MyPagesUtils.CheckLocalMyPagesLicense());
             }
         }
 
