@@ -114,10 +114,5 @@ namespace GalveVia.Common
 		{
 			return GetEnumerator();
 		}
-
-		public new string ToString()
-		{
-			return IsEmpty() ? "Empty" : "WithValue(" + Value() + ")";
-		}
 	}
 }
