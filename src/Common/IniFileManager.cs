@@ -27,7 +27,6 @@ namespace GalveVia.Common
 		/// </summary>
 		public string Read(string section, string key)
 		{
-			string value = "";
 			string currentSection = null;
 			foreach (string line in Lines())
 			{
@@ -37,7 +36,7 @@ namespace GalveVia.Common
 				else if (Matches(currentSection, section) && IsKey(trimmedLine, key))
 					return trimmedLine.Substring(trimmedLine.IndexOf('=') + 1).Trim();
 			}
-			return value;
+			return "";
 		}
 
 		/// <summary>

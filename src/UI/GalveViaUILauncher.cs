@@ -107,7 +107,8 @@ namespace GalveVia.UI
 
         /// <summary>
         /// Writes the shipment numbers of every report file into its records, then archives the
-        /// file. UpdateOrder closes the connection when it fails, so each update connects first.
+        /// file. The launcher has connected; UpdateOrder closes the connection when it fails, so a
+        /// failed update connects again.
         /// </summary>
         private void ReadBack(GalveViaStartConfiguration startConfiguration)
         {
@@ -115,10 +116,10 @@ namespace GalveVia.UI
             {
                 exportFile.ReportModels.ForEach(reportModel =>
                 {
-                    VismaConnectManager.Connect(startConfiguration.VismaAdministrationCompany.Value());
                     if (!VismaManager.UpdateOrder(reportModel))
                     {
                         Log.Error("Could not update " + reportModel.Register + reportModel.OrderNumber);
+                        VismaConnectManager.Connect(startConfiguration.VismaAdministrationCompany.Value());
                     }
                 });
                 NShiftFileManager.ArchiveExportFile(DortaFenUtils.SendToDortaFen(exportFile));
