@@ -36,8 +36,7 @@ namespace GalveVia.Tests
         private static string Send(Sandbox sandbox, string type, string number, Action<frmCompSend> user, params string[] extra)
         {
             string[] arguments = TestLauncher.Arguments(sandbox, type, number, "KOMP").Concat(extra).ToArray();
-            GalveViaLauncher launcher = null;
-            var ui = Ui.Run(() => launcher = TestLauncher.Start(arguments).Launch(), Ui.On<frmCompSend>(form =>
+            var (launcher, ui) = TestLauncher.Run(arguments, Ui.On<frmCompSend>(form =>
             {
                 try
                 {
@@ -49,7 +48,6 @@ namespace GalveVia.Tests
                     form.Close();
                 }
             }));
-            Assert.True(ui.Error == null, ui.Error?.ToString());
             return ui.MessagesText + launcher.State.Error.Map(error => " | " + error.Message).Or("");
         }
 

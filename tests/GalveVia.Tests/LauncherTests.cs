@@ -7,14 +7,6 @@ namespace GalveVia.Tests
 {
     public class LauncherTests
     {
-        private static (TestLauncher launcher, Ui ui) Launch(params string[] arguments)
-        {
-            TestLauncher launcher = null;
-            Ui ui = Ui.Run(() => launcher = (TestLauncher)TestLauncher.Start(arguments).Launch());
-            Assert.True(ui.Error == null, ui.Error?.ToString());
-            return (launcher, ui);
-        }
-
         [Theory]
         [InlineData("SETT", "frmSettings")]
         [InlineData("DIR", "frmQuickSend")]
@@ -28,7 +20,7 @@ namespace GalveVia.Tests
             using (var sandbox = new Sandbox())
             {
                 AppFilesUtils.SaveMyServices(new[] { new Service { VismaCode = "PN", UniCode = "P19", NoteInfo = new NoteInfoItem() } });
-                var (launcher, ui) = Launch(TestLauncher.Arguments(sandbox, "3", "1001", action));
+                var (launcher, ui) = TestLauncher.Run(TestLauncher.Arguments(sandbox, "3", "1001", action));
 
                 Assert.True(launcher.State.Succeeded(), launcher.State.Error.Map(error => error.Message).Or(""));
                 Assert.Equal(action, launcher.State.CompleteAction.Value().ToString());
@@ -46,7 +38,7 @@ namespace GalveVia.Tests
             using (var sandbox = new Sandbox())
             {
                 string[] arguments = type == "" ? new[] { "", "", "3", "1001", action } : TestLauncher.Arguments(sandbox, type, number, action);
-                var (launcher, ui) = Launch(arguments);
+                var (launcher, ui) = TestLauncher.Run(arguments);
 
                 Assert.Contains(message, launcher.State.Error.Value().Message);
                 Assert.Contains(message, ui.MessagesText);

@@ -36,9 +36,7 @@ namespace GalveVia.Tests
         {
             // Each start of the program is a new process, in which no document has been read yet.
             typeof(frmQuickSend).GetField("_currentDoc", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-            Ui ui = Ui.Run(() => TestLauncher.Start(TestLauncher.Arguments(sandbox, type, number, action)).Launch(), handlers);
-            Assert.True(ui.Error == null, ui.Error?.ToString());
-            return ui;
+            return TestLauncher.Run(TestLauncher.Arguments(sandbox, type, number, action), handlers).ui;
         }
 
         private static XDocument Send(Sandbox sandbox, SFile folder, string type, string number)

@@ -9,9 +9,7 @@ namespace GalveVia.Tests
     {
         private static Ui Read(Sandbox sandbox)
         {
-            TestLauncher launcher = null;
-            Ui ui = Ui.Run(() => launcher = (TestLauncher)TestLauncher.Start(TestLauncher.Arguments(sandbox, "3", "", "READ")).Launch());
-            Assert.True(ui.Error == null, ui.Error?.ToString());
+            var (launcher, ui) = TestLauncher.Run(TestLauncher.Arguments(sandbox, "3", "", "READ"));
             Assert.True(launcher.State.Succeeded(), launcher.State.Error.Map(error => error.Message).Or(""));
             Assert.Contains("frmReadDone", ui.Windows);
             return ui;

@@ -25,10 +25,8 @@ namespace GalveVia.Tests
                 SFile reports = sandbox.Settings.Child("Reports");
                 reports.Child("GalveViaReport-2000-01-01_00-00.zip").Write("old");
 
-                TestLauncher launcher = null;
-                Ui ui = Ui.Run(() => launcher = (TestLauncher)TestLauncher.Start(TestLauncher.Arguments(sandbox, "3", "1001", "REPORT")).Launch());
+                var (launcher, ui) = TestLauncher.Run(TestLauncher.Arguments(sandbox, "3", "1001", "REPORT"));
 
-                Assert.True(ui.Error == null, ui.Error?.ToString());
                 Assert.True(launcher.State.Succeeded());
                 SFile zip = reports.Children().Single();
                 Assert.Equal("Felrapporten kunde inte skickas. Den finns sparad i " + zip.fullPath, ui.MessagesText);

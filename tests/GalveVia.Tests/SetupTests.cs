@@ -41,9 +41,7 @@ namespace GalveVia.Tests
 
         private static Ui Setup(params string[] arguments)
         {
-            TestLauncher launcher = null;
-            Ui ui = Ui.Run(() => launcher = (TestLauncher)TestLauncher.Start(arguments).Launch());
-            Assert.True(ui.Error == null, ui.Error?.ToString());
+            var (launcher, ui) = TestLauncher.Run(arguments);
             Assert.True(launcher.State.Succeeded(), launcher.State.Error.Map(error => error.Message).Or(""));
             return ui;
         }

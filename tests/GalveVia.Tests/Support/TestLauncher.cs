@@ -1,4 +1,7 @@
+using System;
+using System.Windows.Forms;
 using GalveVia.UI;
+using Xunit;
 
 namespace GalveVia.Tests.Support
 {
@@ -16,6 +19,18 @@ namespace GalveVia.Tests.Support
         public static TestLauncher Start(params string[] arguments)
         {
             return new TestLauncher(arguments);
+        }
+
+        /// <summary>
+        /// Starts the program with these arguments and runs the action's screens as a user meets
+        /// them, the handlers doing the user's part; an exception in a screen fails the test.
+        /// </summary>
+        public static (GalveViaLauncher launcher, Ui ui) Run(string[] arguments, params Func<Form, bool>[] handlers)
+        {
+            GalveViaLauncher launcher = null;
+            Ui ui = Ui.Run(() => launcher = Start(arguments).Launch(), handlers);
+            Assert.True(ui.Error == null, ui.Error?.ToString());
+            return (launcher, ui);
         }
 
         public static string[] Arguments(Sandbox sandbox, string type, string number, string action) =>
