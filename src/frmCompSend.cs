@@ -932,8 +932,8 @@ namespace GalveVia
                 throw;
             }
 
-            // Customs data is built from the customs controls even when their group is hidden.
-            NShiftCustomsData customsData = NShiftCustomsData.Create(FormUtils.SelectedDataSourceItem<CustomsDocumentType>(cmbCustomsDocumentType), FormUtils.SelectedDataSourceItem<CustomsImportExportType>(cmbCustomsImortExportType), ParseUtils.ParseDecimal(txtCustomsValue.Text), compSettings);
+            // Customs data is built from the customs controls; while their group is hidden no document type is chosen.
+            NShiftCustomsData customsData = NShiftCustomsData.Create(FormUtils.SelectedDataSourceItem<CustomsDocumentType>(cmbCustomsDocumentType).Filter(documentType => SendCustomsDocument()), FormUtils.SelectedDataSourceItem<CustomsImportExportType>(cmbCustomsImortExportType), ParseUtils.ParseDecimal(txtCustomsValue.Text), compSettings);
 
             var mySenderIdSetting = UISendUtils.SenderIdSetting();
             // The file is created only when a sender id setting exists. On an error the message is

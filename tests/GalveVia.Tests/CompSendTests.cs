@@ -191,6 +191,17 @@ namespace GalveVia.Tests
             }
         }
 
+        [Fact]
+        public void ADomesticSendHoldsNoCustomsDeclaration()
+        {
+            using (var sandbox = new Sandbox())
+            {
+                SFile uo = Settle(sandbox);
+                Assert.Equal("", Send(sandbox, "3", "1001", form => Assert.False(Ui.Control<GroupBox>(form, "grbCustomsNotEu").Visible)));
+                Assert.Empty(File(uo).Descendants("customsdeclaration"));
+            }
+        }
+
         [Theory]
         [InlineData("Balance", "1250")]
         [InlineData("", "1000")]
