@@ -596,7 +596,7 @@ namespace GalveVia.Managers
                             sw.WriteLine("<val n=\"contents\">" + ks.DefaultValue + "</val>");
 
                         if (ks.SettingCode == "Kollislag" && ks.DefaultValue != "")
-                            sw.WriteLine("<val n=\"packagecode\">" + ks.DefaultValue + "</val>");
+                            sw.WriteLine("<val n=\"packagecode\">" + ks.DefaultValue.Split(new char[] { '(', ')' })[1] + "</val>");
                     }
 
                 sw.WriteLine("</container>");

@@ -150,11 +150,15 @@ namespace GalveVia.Tests
                 AppFilesUtils.SaveMyKolliSettings(AppFilesUtils.MyKolliSettings().Map(kolliSetting =>
                 {
                     kolliSetting.SettingsList.Single(setting => setting.SettingCode == "Weight").DefaultValue = "2";
+                    kolliSetting.SettingsList.Single(setting => setting.SettingCode == "Kollislag").DefaultValue = "Kartong (CT)";
                     return kolliSetting;
                 }));
                 Ini().Write("MISC", "WeightUnit", unit);
 
-                Assert.Equal(weight, Val(Send(sandbox, folder, "3", "1001").Descendants("container").Single(), "weight"));
+                XElement container = Send(sandbox, folder, "3", "1001").Descendants("container").Single();
+                Assert.Equal(weight, Val(container, "weight"));
+                // The parcel type's code, as KOMP writes it.
+                Assert.Equal("CT", Val(container, "packagecode"));
             }
         }
 
