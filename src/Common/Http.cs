@@ -36,7 +36,7 @@ namespace GalveVia.Common
 		private async Task<Try<Xml>> TryGetXmlAsync(string url)
 		{
 			Try<Xml> tryXmlAsync;
-			HttpResponseMessage httpResponseMessage = await GetAsync(url);
+			using (HttpResponseMessage httpResponseMessage = await GetAsync(url))
 			{
 				tryXmlAsync = await HttpResponseMessageToXml(httpResponseMessage);
 			}
@@ -60,7 +60,8 @@ namespace GalveVia.Common
 			StringContent content = new StringContent(
 				xml.ToUnformattedString().Or(""), Encoding);
 			Try<Xml> tryXmlAsync;
-			HttpResponseMessage httpResponseMessage = await PostAsync(url, content);
+			using (content)
+			using (HttpResponseMessage httpResponseMessage = await PostAsync(url, content))
 			{
 				tryXmlAsync = await HttpResponseMessageToXml(httpResponseMessage);
 			}

@@ -118,7 +118,7 @@ namespace GalveVia.Common
 
 		private string CurrentTime()
 		{
-			return ParseUtils.ParseString(System.DateTime.Now, dateTimeFormat).Value();
+			return ParseUtils.ParseString(System.DateTime.UtcNow, dateTimeFormat).Value();
 		}
 
 		/// <summary>

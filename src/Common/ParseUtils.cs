@@ -220,7 +220,7 @@ namespace GalveVia.Common
 
         private static string fixNumberString(string numberString)
         {
-            return Option<string>.WithValue(numberString).Or("").Replace(".", ",");
+            return Option<string>.WithValue(numberString).Or("").Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
         }
     }
 }

@@ -301,9 +301,9 @@ namespace GalveVia.Common
 		#region Helper methods
 		public bool IsValid()
 		{
-			// A document with no root counts as valid even though its element is not usable; this
-			// lets Empty() pass the GetOrAdd check.
-			return TryXmlDocument.IsSuccess() && (IsEmpty() || TryXmlElement.IsSuccess());
+			// Get on a document with no root gives a failed element, which is invalid, so GetOrAdd
+			// adds the root.
+			return TryXmlDocument.IsSuccess() && TryXmlElement.IsSuccess();
 		}
 
 		public bool IsInvalid()

@@ -71,12 +71,12 @@ namespace GalveVia.Enteties
         }
 
         /// <summary>
-        /// Completes with the start action and no error. With an empty StartAction this counts as
-        /// canceled; otherwise Succeeded is true.
+        /// Completes with neither an action nor an error, so the run counts as canceled, also
+        /// after StartWithAction.
         /// </summary>
         public GalveViaState Cancel()
         {
-            return Complete(StartAction, Option<SeltetorException>.Empty());
+            return Complete(Option<GalveViaAction>.Empty(), Option<SeltetorException>.Empty());
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -149,12 +150,13 @@ namespace GalveVia.Tests
         /// <summary>
         /// A PostNord service outside the EU declares its customs; with Boomerang's 8 arguments the
         /// other constructor presets flex delivery, phone notice and the delivery instruction, and
-        /// sends as the first one does.
+        /// sends as the first one does. A weight is read in the culture the user types it in.
         /// </summary>
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void ASendOutsideTheEuHoldsTheCustomsDeclaration(bool boomerang)
+        [InlineData(false, "sv-SE")]
+        [InlineData(true, "sv-SE")]
+        [InlineData(false, "en-US")]
+        public void ASendOutsideTheEuHoldsTheCustomsDeclaration(bool boomerang, string culture)
         {
             using (var sandbox = new Sandbox(Seeds.Company.Replace("25=Malmö", NonEu)))
             {
@@ -167,8 +169,9 @@ namespace GalveVia.Tests
                 {
                     Assert.Equal("", Send(sandbox, "3", "1001", form =>
                     {
+                        CultureInfo.CurrentCulture = new CultureInfo(culture);
                         Assert.True(Ui.Control<GroupBox>(form, "grbCustomsNotEu").Visible);
-                        Parcel(form, "2", "1,5", "", "Böcker", "");
+                        Parcel(form, "2", 1.5m.ToString(), "", "Böcker", "");
                         Parcel(form, "1", "3", "", "Kläder", "");
                         Assert.Equal(2, Ui.Control<DataGridView>(form, "dgvKollis").Rows.Count);
                         Ui.Control<ComboBox>(form, "cmbCustomsDocumentType").SelectedIndex = 1;
@@ -185,7 +188,7 @@ namespace GalveVia.Tests
                 XElement customs = file.Descendants("customsdeclaration").Single();
                 Assert.Equal("CN23 GIFT 1500", (string)customs.Attribute("documents") + " " + Val(customs, "impexptype") + " " + Val(customs.Element("line"), "customsvalue"));
                 // The net weight sums each parcel row's weight times its own count: 2 x 1.5 + 1 x 3.
-                Assert.Equal(6m, decimal.Parse(Val(customs.Element("line"), "netweight")));
+                Assert.Equal(6m, decimal.Parse(Val(customs.Element("line"), "netweight"), new CultureInfo(culture)));
                 Assert.Equal(boomerang, Addon(file, "DLVFLEX") != null && Addon(file, "NOTPHONE") != null);
                 Assert.Equal(boomerang ? "Ring före" : null, Val(file.Element("shipment"), "freetext1"));
             }

@@ -72,7 +72,7 @@ namespace GalveVia.Tests
         {
             Assert.True(Started("DIR").Fail(GalveViaStartException.Create("x")).Failed());
             Assert.True(Started("DIR").Cancel().Canceled());
-            Assert.True(Started("DIR").StartWithAction(GalveViaAction.DIR).Cancel().Succeeded());
+            Assert.True(Started("DIR").StartWithAction(GalveViaAction.DIR).Cancel().Canceled());
         }
 
         [Fact]

@@ -33,28 +33,32 @@ namespace GalveVia.Plugins.CustomerUnique
         {
             if (File.Exists(reportFilePath))
             {
-                // The file content is placed into the form body as it is, without URL encoding.
-                string postData = string.Format("trackingNumbers={0}", File.ReadAllText(reportFilePath));
+                // The file content is URL encoded into the form body.
+                string postData = string.Format("trackingNumbers={0}", WebUtility.UrlEncode(File.ReadAllText(reportFilePath)));
                 string url = "http://shop.example/catalog/orderfeedback.php";
                 HttpWebRequest wrObject = (HttpWebRequest)WebRequest.Create(url);
                 wrObject.Method = "POST";
 
                 // Create a new encoding.
                 ASCIIEncoding encoding = new ASCIIEncoding();
-                // ASCII encoding turns characters outside ASCII into '?'.
+                // The URL encoded data holds ASCII characters only.
                 byte[] post = encoding.GetBytes(postData);
 
                 wrObject.ContentType = "application/x-www-form-urlencoded";
                 wrObject.ContentLength = post.Length;
 
-                Stream newStream = wrObject.GetRequestStream();
-                // Send the data.
-                newStream.Write(post, 0, post.Length);
+                using (Stream newStream = wrObject.GetRequestStream())
+                {
+                    // Send the data.
+                    newStream.Write(post, 0, post.Length);
+                }
 
                 // Get a response from the site.
-                WebResponse resp = wrObject.GetResponse();
-                StreamReader loResponseStream = new StreamReader(resp.GetResponseStream());
-                string res = loResponseStream.ReadToEnd();
+                using (WebResponse resp = wrObject.GetResponse())
+                using (StreamReader loResponseStream = new StreamReader(resp.GetResponseStream()))
+                {
+                    string res = loResponseStream.ReadToEnd();
+                }
             }
             // Returns true in every case, including when the file does not exist.
             return true;
