@@ -34,6 +34,8 @@ namespace GalveVia.Managers
         static ErrorClass CreateUnifaunFileQuick(VismaOrder orderToSend, SenderIdSetting sender)
         {
             var errorOut = new ErrorClass();
+            var UnifaunFile = "";
+            System.IO.StreamWriter sw = null;
             try
             {
                 var filePath = "";
@@ -62,21 +64,21 @@ namespace GalveVia.Managers
                     return errorOut;
                 }
 
-                // The file name is "UT" + short date + hour, minute, second and millisecond, none
-                // of them zero-padded. At 9:05:07.042 the time part is "9" "5" "7" "42", giving
-                // "95742".
+                // The file name is "UT" + short date + hour, minute, second and millisecond, each
+                // zero-padded. At 9:05:07.042 the time part is "09" "05" "07" "042", giving
+                // "090507042".
                 var fileName = "UT" + DateTime.Now.ToShortDateString() +
-                               DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() +
-                               DateTime.Now.Second.ToString() + DateTime.Now.Millisecond.ToString() + ".xml";
+                               DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") +
+                               DateTime.Now.Second.ToString("00") + DateTime.Now.Millisecond.ToString("000") + ".xml";
                 // The short date may contain path separators, depending on culture. They are
                 // stripped so the date cannot create subfolders in the name.
                 fileName = fileName.Replace("\\", "");
                 fileName = fileName.Replace("/", "");
-                var UnifaunFile = filePath + "\\" + fileName;
+                UnifaunFile = filePath + "\\" + fileName;
                 // The bytes are written in ISO-8859-1, the encoding the header line below declares.
                 var aFileEncoding = System.Text.Encoding.GetEncoding("ISO-8859-1");
 
-                var sw = new System.IO.StreamWriter(UnifaunFile, false, aFileEncoding);
+                sw = new System.IO.StreamWriter(UnifaunFile, false, aFileEncoding);
                 sw.WriteLine("<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?>");
                 sw.WriteLine("<unifaunimport>");
                 sw.WriteLine("<meta>");
@@ -374,15 +376,16 @@ namespace GalveVia.Managers
                                         (NoteChoice choice1, NoteChoice choice2) => choice1.Prio.CompareTo(choice2.Prio));
 
                                     var noteDone = false;
-                                    // anyChoice is never reset inside the loop, so once one choice
-                                    // qualifies, every later choice also counts as qualifying. The
-                                    // loop ends early in three cases: when a COD choice is stored,
-                                    // when a plain addon is written, or when noteDone is set. On
-                                    // ASPO/ASPOR, a Telefon or Fax choice writes nothing and the
-                                    // loop moves on to the next choice.
+                                    // anyChoice is reset for each choice, so every choice counts
+                                    // only if its own condition holds. The loop ends early in three
+                                    // cases: when a COD choice is stored, when a plain addon is
+                                    // written, or when noteDone is set. On ASPO/ASPOR, a Telefon or
+                                    // Fax choice writes nothing and the loop moves on to the next
+                                    // choice.
                                     var anyChoice = false;
                                     foreach (var noteChoice in noteChoices)
                                     {
+                                        anyChoice = false;
                                         var unicode = noteChoice.UniCode.ToLower();
                                         switch (noteChoice.Type)
                                         {
@@ -648,6 +651,12 @@ namespace GalveVia.Managers
             }
             catch (Exception exception)
             {
+                // A partly written file is closed and removed, so nShift does not pick it up.
+                if (sw != null)
+                {
+                    sw.Close();
+                    System.IO.File.Delete(UnifaunFile);
+                }
                 errorOut.ErrorCode = 1;
                 errorOut.ErrorText = exception.Message + " " + exception.InnerException;
                 return errorOut;
@@ -667,6 +676,8 @@ namespace GalveVia.Managers
             CompleteSettings settings, NShiftCustomsData nShiftCustomsData)
         {
             var errorOut = new ErrorClass();
+            var UnifaunFile = "";
+            System.IO.StreamWriter sw = null;
 
             try
             {
@@ -709,15 +720,15 @@ namespace GalveVia.Managers
                 
 
                 var fileName = "UT" + DateTime.Now.ToShortDateString() +
-                               DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() +
-                               DateTime.Now.Second.ToString() + DateTime.Now.Millisecond.ToString() + ".xml";
+                               DateTime.Now.Hour.ToString("00") + DateTime.Now.Minute.ToString("00") +
+                               DateTime.Now.Second.ToString("00") + DateTime.Now.Millisecond.ToString("000") + ".xml";
                 fileName = fileName.Replace("\\", "");
                 fileName = fileName.Replace("/", "");
-                var UnifaunFile = filePath + "\\" + fileName;
+                UnifaunFile = filePath + "\\" + fileName;
                 // Written in ISO-8859-1, as the header line below declares.
                 var aFileEncoding = System.Text.Encoding.GetEncoding("ISO-8859-1");
 
-                var sw = new System.IO.StreamWriter(UnifaunFile, false, aFileEncoding);
+                sw = new System.IO.StreamWriter(UnifaunFile, false, aFileEncoding);
 
                 sw.WriteLine("<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?>");
 
@@ -838,7 +849,7 @@ namespace GalveVia.Managers
                 if (!string.IsNullOrEmpty(settings.parid))
                 {
                     sw.WriteLine("<partner parid=\"" + settings.parid + "\">");
-                    if (!string.IsNullOrEmpty(settings.palletRegNoSend))
+                    if (!string.IsNullOrEmpty(settings.palletRegNoRec))
                         sw.WriteLine("<val n=\"palletregno\">" + settings.palletRegNoRec.Replace("&", "") + "</val>");
                     sw.WriteLine("</partner>");
                 }
@@ -873,7 +884,7 @@ namespace GalveVia.Managers
                         {
                             foreach (var e in specials)
                             {
-                                if (e.Element("ReceiverReturnTo") != null || e.Element("sender") != null)
+                                if (e.Element("ReceiverReturnTo") != null)
                                 {
                                     hasReturnTo = true;
                                     // The return sender id is document type + order number + "1".
@@ -1220,12 +1231,13 @@ namespace GalveVia.Managers
                                 var anyChoice = false;
 
                                 // The sort and the priority rule are the same as in the quick
-                                // path. anyChoice is never reset, so once set it carries over to
-                                // later choices.
+                                // path. anyChoice is reset for each choice, so a choice counts
+                                // only if its own condition holds.
                                 if (noteChoices != null)
                                 {
                                     foreach (var noteChoice2 in noteChoices)
                                     {
+                                        anyChoice = false;
                                         var unicode2 = noteChoice2.UniCode.ToLower();
                                         switch (noteChoice2.Type)
                                         {
@@ -1564,6 +1576,12 @@ namespace GalveVia.Managers
             }
             catch (Exception ex)
             {
+                // A partly written file is closed and removed, so nShift does not pick it up.
+                if (sw != null)
+                {
+                    sw.Close();
+                    System.IO.File.Delete(UnifaunFile);
+                }
                 // Frame 0 is where the exception was thrown. Its line number is 0 when no debug
                 // symbols are present.
                 var st = new System.Diagnostics.StackTrace(ex, true);

@@ -786,7 +786,7 @@ namespace GalveVia.Managers
                 }
                 else
                 {
-                    // The handle is not deleted on this return path.
+                    Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
                 // The loop ends when AdkNext returns any non-zero result, including the end of the
@@ -794,6 +794,7 @@ namespace GalveVia.Managers
                 adkError = Api.AdkNext(iHandle);
             }
             while (adkError.lRc == 0);
+            Api.AdkDeleteStruct(iHandle);
             return rc;
         }
 
@@ -834,10 +835,9 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            // The read-back value is a 7-character padded buffer compared to the caller's string.
-            // A code shorter than 7 characters therefore matches only if the caller passes it with
-            // the same padding.
-            if (temp != dispatcher)
+            // The read-back value is a 7-character padded buffer; its padding is trimmed before it
+            // is compared to the caller's trimmed code.
+            if (temp.TrimEnd() != dispatcher)
             {
                 rc.ErrorCode = 1;
                 rc.ErrorText = "Speditör " + dispatcher + " hittades ej i Visma.";
@@ -853,6 +853,7 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
+            adkError = Api.AdkDeleteStruct(iHandle);
             rc.ErrorCode = 0;
             rc.ReturnValue = dispatcherCustno;
             return rc;
@@ -1545,6 +1546,7 @@ namespace GalveVia.Managers
                 return rc;
             }
             custRegInfo.CustRem2 = cRem2.TrimEnd();
+            adkError = Api.AdkDeleteStruct(iHandle);
             rc.ErrorCode = 0;
             rc.ReturnValue = custRegInfo;
             return rc;
@@ -1680,13 +1682,15 @@ namespace GalveVia.Managers
                 Order f = new Order();
                 f.DocumentNumber = inDocNo.TrimStart('O');
                 ft = f;
-                if (ft.Find())
+                // AdkFind may land on a nearby order, so the number found must be the one asked for.
+                if (ft.Find() && ft.DocumentNumber == inDocNo.TrimStart('O'))
                 {
                     // Cancelled orders, and orders with a non-"0" ConnectionNumber2, are left
                     // untouched and reported as success.
                     if ((ft.Cancelled == "True" ||
                         ft.ConnectionNumber2 != "0"))
                     {
+                        ft.CloseObject();
                         rc.ErrorCode = 0;
                         return rc;
                     }
@@ -1757,10 +1761,25 @@ namespace GalveVia.Managers
                         {
                             rc.ErrorCode = 1;
                             rc.ErrorText = "Fel vid tilläggande av kollinummer i order: " + ft.GetErrorMsgFromAdmin();
+                            ft.CloseObject();
                             return rc;
                         }
 
                     }
+                    else
+                    {
+                        rc.ErrorCode = 1;
+                        rc.ErrorText = "Fel vid statusupdatering av order: " + ft.GetErrorMsgFromAdmin();
+                        ft.CloseObject();
+                        return rc;
+                    }
+                }
+                else
+                {
+                    rc.ErrorCode = 1;
+                    rc.ErrorText = "Dokument " + inDocNo.TrimStart('O') + " hittades ej i Visma.";
+                    ft.CloseObject();
+                    return rc;
                 }
 
             }
@@ -1843,8 +1862,8 @@ namespace GalveVia.Managers
                 adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderKommentar, ref orderComment, 120);
                 // The parcel number is appended only if it does not already appear in the comment,
                 // so repeated calls do not duplicate it. The stored comment is read from a
-                // 120-character space-padded buffer, and that padding is kept before the appended
-                // " " and number.
+                // 120-character space-padded buffer, and that padding is trimmed before the
+                // appended " " and number.
                 if (!orderComment.Contains(inKolliNo))//Don't save if already exists
                 {
                     string commentValue;
@@ -1854,13 +1873,27 @@ namespace GalveVia.Managers
                     }
                     else
                     {
-                        commentValue = orderComment + " " + inKolliNo;
+                        commentValue = orderComment.TrimEnd() + " " + inKolliNo;
                     }
                     adkError = Api.AdkSetStr(iHandle, (int)Api.EOrder.eOrderKommentar, ref commentValue);
+                    if (adkError.lRc != 0)
+                    {
+                        rc.ErrorCode = 1;
+                        rc.ErrorText = "Fel vid skrivning av kollinummer. Felkod: " + adkError.lRc;
+                        adkError = Api.AdkDeleteStruct(iHandle);
+                        return rc;
+                    }
                 }
-                // The update runs whether or not the comment changed, and its result, like the
-                // SetStr result, is not checked. The method returns success either way.
+                // The update runs whether or not the comment changed; a failed update, for example
+                // of a document being edited, is returned as an error.
                 adkError = Api.AdkUpdate(iHandle);
+                if (adkError.lRc != 0)
+                {
+                    rc.ErrorCode = 1;
+                    rc.ErrorText = "Fel vid AdkUpdate. Felkod: " + adkError.lRc;
+                    adkError = Api.AdkDeleteStruct(iHandle);
+                    return rc;
+                }
 
                 adkError = Api.AdkDeleteStruct(iHandle);
             }
@@ -1872,7 +1905,7 @@ namespace GalveVia.Managers
         /// Opens its own connection and checks that the document exists. It then reads the
         /// department field and writes the same trimmed value back before AdkUpdate. Only update
         /// result 1005 yields true; every other outcome, including a successful update, yields
-        /// false. The connection is closed on every path after the existence checks.
+        /// false. The connection is closed on every path once it is open.
         /// </summary>
         public static bool checkEdit(string inFtgpath, string inAdmPath, string inRegister, string inDocument)
         {
@@ -1880,7 +1913,6 @@ namespace GalveVia.Managers
             ErrorClass rc = new ErrorClass();
             ErrorClass EC = new ErrorClass();
 
-            // The two existence checks return false without closing the connection opened here.
             rc = VismaConnectManager.ConnectToSpcs(inFtgpath, inAdmPath);
             if (rc.ErrorCode != 0)
             {
@@ -1893,11 +1925,13 @@ namespace GalveVia.Managers
                 rc = VismaManager.CheckIfOrderExist(Convert.ToDouble(inDocument));
                 if (rc.ErrorCode != 0)
                 {
+                    VismaConnectManager.CloseVismaConnection();
                     return false;
                 }
                 bool iExist = (bool)rc.ReturnValue;
                 if (!iExist)
                 {
+                    VismaConnectManager.CloseVismaConnection();
                     return false;
                 }
             }
@@ -1907,11 +1941,13 @@ namespace GalveVia.Managers
                 rc = VismaManager.CheckIfInvoiceExist(Convert.ToDouble(inDocument));
                 if (rc.ErrorCode != 0)
                 {
+                    VismaConnectManager.CloseVismaConnection();
                     return false;
                 }
                 bool iExist = (bool)rc.ReturnValue;
                 if (!iExist)
                 {
+                    VismaConnectManager.CloseVismaConnection();
                     return false;
                 }
             }

@@ -205,6 +205,50 @@ namespace GalveVia.Tests
             }
         }
 
+        /// <summary>
+        /// On ASPO a phone notice writes nothing; the next choice then counts only if its own number
+        /// or address is given: here no SMS number, so the e-mail notice.
+        /// </summary>
+        [Fact]
+        public void AfterAPhoneNoticeTheNextChoiceNeedsItsOwnNumber()
+        {
+            using (var sandbox = new Sandbox())
+            {
+                SFile uo = Settle(sandbox);
+                AppFilesUtils.SaveMyServices(new[] { new Service { VismaCode = "PN", UniCode = "ASPO", NoteInfo = new NoteInfoItem { LevCode = "ASPO", NoteChoiceList = new[] {
+                    new NoteChoice { UniCode = "NOT", UseCode = "True", Type = "Telefon", Prio = "1" },
+                    new NoteChoice { UniCode = "NOT", UseCode = "True", Type = "Sms", Prio = "2" },
+                    new NoteChoice { UniCode = "NOT", UseCode = "True", Type = "E-post", Prio = "3" } } } } });
+                sandbox.LocalIni.Write("NOTENUMBERS", "TEL", "T1");
+
+                Assert.Equal("", Send(sandbox, "3", "1001", form =>
+                {
+                    Ui.Control<TextBox>(form, "txtSmsNo").Text = "";
+                    Ui.Control<TextBox>(form, "txtEpost").Text = "anna@example.se";
+                }));
+                XElement notice = Addon(File(uo), "not");
+                Assert.Equal(new[] { "email", "anna@example.se" }, new[] { Val(notice, "misctype"), Val(notice, "misc") });
+            }
+        }
+
+        /// <summary>
+        /// A special entry with no return address gives no return sender and no returnto.
+        /// </summary>
+        [Fact]
+        public void ASpecialWithoutAReturnAddressWritesNoReturnSender()
+        {
+            using (var sandbox = new Sandbox())
+            {
+                SFile uo = Settle(sandbox);
+                AppFilesUtils.SpecialAddonsXml().Write("<Specials><Special LevSatt=\"P19\"><sender /></Special></Specials>");
+
+                Assert.Equal("", Send(sandbox, "3", "1001", form => { }));
+                XElement file = File(uo);
+                Assert.Empty(file.Elements("sender"));
+                Assert.Null(Val(file.Element("shipment"), "returnto"));
+            }
+        }
+
         [Theory]
         [InlineData("Balance", "1250")]
         [InlineData("", "1000")]

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using GalveVia.Common;
 using GalveVia.Enteties;
+using GalveVia.Managers;
 using GalveVia.Tests.Support;
 using Xunit;
 
@@ -136,6 +137,25 @@ namespace GalveVia.Tests
             }
         }
 
+        /// <summary>
+        /// An order with an address field left null stops the writing half way; nShift is left no
+        /// half-written file.
+        /// </summary>
+        [Fact]
+        public void AFileThatFailsHalfWayIsRemoved()
+        {
+            using (var sandbox = new Sandbox().Connect())
+            {
+                SFile folder = Settings(sandbox);
+                var order = (VismaOrder)VismaManager.GetDocumentInfo(1001, "3").ReturnValue;
+                order.DocumentType = "O";
+                order.DeliveryAdress2 = null;
+
+                Assert.Equal(1, NShiftFileManager.QuickSend(order, new SenderIdSetting { SenderId = "Z11" }).ErrorCode);
+                Assert.Empty(folder.Children());
+            }
+        }
+
         [Theory]
         [InlineData(false, "Gram", "0,004")]
         [InlineData(false, "NotUsed", "2")]
@@ -177,6 +197,28 @@ namespace GalveVia.Tests
                 Assert.Equal(new[] { notice }, Addons(file));
                 Assert.Equal(smsNumber, Val(file, "sms"));
                 Assert.Equal(phone, Val(file, "phone"));
+            }
+        }
+
+        /// <summary>
+        /// On ASPO a phone notice writes nothing; the next choice then counts only if the receiver
+        /// has its own number or address: here no SMS number, so the e-mail notice.
+        /// </summary>
+        [Fact]
+        public void AfterAPhoneNoticeTheNextChoiceNeedsItsOwnNumber()
+        {
+            using (var sandbox = new Sandbox())
+            {
+                SFile folder = Settings(sandbox);
+                AppFilesUtils.SaveMyServices(new[] { new Service { VismaCode = "PN", UniCode = "ASPO", NoteInfo = new NoteInfoItem { LevCode = "ASPO", NoteChoiceList = new[] {
+                    new NoteChoice { UniCode = "NOT", UseCode = "True", Type = "Telefon", Prio = "1" },
+                    new NoteChoice { UniCode = "NOT", UseCode = "True", Type = "Sms", Prio = "2" },
+                    new NoteChoice { UniCode = "NOT", UseCode = "True", Type = "E-post", Prio = "3" } } } } });
+                Ini().Write("NOTENUMBERS", "TEL", "T1");
+                Ini().Write("NOTENUMBERS", "SMS", "M");
+
+                XElement notice = Send(sandbox, folder, "3", "1001").Descendants("addon").Single();
+                Assert.Equal(new[] { "email", "kund@example.se" }, new[] { Val(notice, "misctype"), Val(notice, "misc") });
             }
         }
 

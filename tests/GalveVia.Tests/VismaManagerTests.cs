@@ -148,6 +148,37 @@ namespace GalveVia.Tests
             }
         }
 
+        /// <summary>
+        /// A parcel number written onto an order, into its comment or, for the customer that keeps
+        /// them as text rows, into its rows; an order being edited (1005) or missing (1002, 9999)
+        /// keeps the company unchanged and is an error.
+        /// </summary>
+        [Theory]
+        [InlineData("", "O1001", 0)]
+        [InlineData("", "O1005", 1)]
+        [InlineData("Zentavik", "O1001", 0)]
+        [InlineData("Zentavik", "O1005", 1)]
+        [InlineData("Zentavik", "O1002", 1)]
+        [InlineData("Zentavik", "O9999", 1)]
+        public void AParcelNumberIsStoredOrItsFailureReturned(string customerUnique, string document, int errorCode)
+        {
+            using (var sandbox = new Sandbox().Connect())
+            {
+                string company = sandbox.CompanyFile.Content();
+                Properties.Settings.Default["CustomerUnique"] = customerUnique;
+                try
+                {
+                    Assert.Equal(errorCode, document.UpdateKolliNoToVisma("K1").ErrorCode);
+                }
+                finally
+                {
+                    Properties.Settings.Default["CustomerUnique"] = "";
+                }
+
+                Assert.Equal(errorCode == 0, sandbox.CompanyFile.Content() != company);
+            }
+        }
+
         [Fact]
         public void AnInvoiceCommentIsUpdatedAndAMissingDocumentRefused()
         {
