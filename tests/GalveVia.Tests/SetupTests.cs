@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 using GalveVia.Common;
+using GalveVia.Managers;
 using GalveVia.Tests.Support;
 using Microsoft.Win32;
 using Xunit;
@@ -72,6 +73,27 @@ namespace GalveVia.Tests
         }
 
         [Fact]
+        public void SetupCompletesAToolMenuThatLacksAnActionOnce()
+        {
+            using (var sandbox = new Sandbox())
+            using (new Installation(sandbox))
+            {
+                sandbox.Settings.CreateDirectory();
+                SFile menuFile = sandbox.Shared.Child("DynamicMenu.xml");
+                menuFile.Write(OwnMenu.Replace("</DynamicMenuSetup>",
+                    "  <Menu Name=\"GalveVia\">\r\n    <MenuItem Path=\"C:\\GalveVia\\GalveVia.exe\" Parameters=\"%F %G %R %U DIR\">Direkt</MenuItem>\r\n  </Menu>\r\n</DynamicMenuSetup>"),
+                    Encoding.GetEncoding("ISO-8859-1"));
+
+                Setup(TestLauncher.Arguments(sandbox, "3", "1001", "SETUP"));
+                Setup(TestLauncher.Arguments(sandbox, "3", "1001", "SETUP"));
+
+                XElement[] menus = XDocument.Parse(menuFile.Content(Encoding.GetEncoding("ISO-8859-1"))).Root.Elements("Menu").ToArray();
+                Assert.Equal(new[] { "Lönetillägg", "GalveVia", "GalveVia" }, menus.Select(menu => (string)menu.Attribute("Name")));
+                Assert.Equal(6, menus[2].Elements("MenuItem").Count());
+            }
+        }
+
+        [Fact]
         public void SetupCreatesAMissingMenuFile()
         {
             using (var sandbox = new Sandbox())
@@ -89,6 +111,7 @@ namespace GalveVia.Tests
             using (var sandbox = new Sandbox())
             {
                 Assert.Contains("hittades inte", Setup(TestLauncher.Arguments(sandbox, "3", "1001", "SETUP")).MessagesText);
+                VismaConnectManager.DynamicMenu().Setup();
 
                 Assert.Empty(sandbox.Shared.Children());
                 Assert.False(sandbox.Settings.Child("DynamicMenu.xml").Exists());

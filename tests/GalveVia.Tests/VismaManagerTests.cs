@@ -5,6 +5,7 @@ using GalveVia.Common;
 using GalveVia.Enteties;
 using GalveVia.Managers;
 using GalveVia.Systems.VismaAdministration;
+using GalveVia.Systems.VismaAdministration.Model.Adk;
 using GalveVia.Tests.Support;
 using Xunit;
 
@@ -188,6 +189,93 @@ namespace GalveVia.Tests
                 Assert.Contains("105=K9;C9;", sandbox.CompanyFile.Content());
                 sandbox.Connect();
                 Assert.False(VismaManager.UpdateOrder(Report("O", "1002", "K1", "C1")));
+            }
+        }
+
+        [Fact]
+        public void ParcelNumbersAreWrittenAsTextRowsOfTheOrder()
+        {
+            using (var sandbox = new Sandbox().Connect())
+            {
+                Properties.Settings.Default["CustomerUnique"] = "Zentavik";
+                try
+                {
+                    Assert.Equal(0, "O1001".UpdateKolliNoToVisma("K1").ErrorCode);
+                }
+                finally
+                {
+                    Properties.Settings.Default["CustomerUnique"] = "";
+                }
+
+                string file = sandbox.CompanyFile.Content();
+                Assert.Contains("103/2/19=T\n", file);
+                Assert.Contains("103/4/14=K1\n", file);
+            }
+        }
+
+        [Fact]
+        public void ATextRowTurnedIntoAnArticleRowKeepsItsArticleNumber()
+        {
+            using (var sandbox = new Sandbox(Seeds.Company.Replace("103/1/2=4\n", "103/1/2=4\n103/2/14=Hej\n103/2/19=T\n")).Connect())
+            {
+                var order = new Order();
+                order.DocumentNumber = "1001";
+                Assert.True(order.Find());
+                order.Rows[2].RowType = "";
+                order.Rows[2].ArticleNumber = "ART2";
+                Assert.True(order.Update());
+                order.CloseObject();
+
+                Assert.Contains("103/2/0=ART2\n", sandbox.CompanyFile.Content());
+            }
+        }
+
+        [Fact]
+        public void VoucherRowsTakenOffAreDeletedFromTheVoucher()
+        {
+            using (var sandbox = new Sandbox(Seeds.Company + "[65]\n0=1\n1=7\n14/0/8=1910\n14/1/8=2640\n14/2/8=3001\n14/3/8=3740\n").Connect())
+            {
+                var voucher = new Verification();
+                Assert.True(voucher.GoToBookingYear("1", "7"));
+                voucher.Rows.RemoveRange(1, 3);
+                Assert.True(voucher.Update());
+                voucher.CloseObject();
+
+                string file = sandbox.CompanyFile.Content();
+                Assert.Contains("14/0/8=1910\n", file);
+                Assert.DoesNotContain("14/1/", file);
+            }
+        }
+
+        [Fact]
+        public void SearchesFindABookingYearByStartDateAndACustomerByNumberUnderAnotherSortOrder()
+        {
+            using (new Sandbox(Seeds.Company + "[67]\n0=1\n1=2025-01-01\n[67]\n0=2\n1=2026-01-01\n[0]\n0=K200\n1=Östkunden AB\n").Connect())
+            {
+                var year = new BookingYear();
+                Assert.True(year.FindBookingYearStartDate("2026-01-01"));
+                Assert.Equal("2", year.ID);
+                year.CloseObject();
+
+                var customer = new Customer();
+                customer.ChangeSortOrder(Api.ADK_SORT_ORDER.eCustomerName);
+                Assert.True(customer.FindCustomer("K200"));
+                Assert.Equal("Östkunden AB", customer.CustomerName);
+                customer.CloseObject();
+            }
+        }
+
+        [Fact]
+        public void ABookingIsReadOnItsFirstRecordAndClonedWithItsRows()
+        {
+            using (new Sandbox(Seeds.Company + "[32]\n0=501\n39/0/0=ART1\n39/0/2=2\n").Connect())
+            {
+                var booking = new Booking();
+                var clone = ((DataSourceBooking)booking.ReturnCurrent()).Clone<DataSourceBooking>();
+                booking.CloseObject();
+
+                Assert.Equal("501", clone.DocumentNumber);
+                Assert.Equal("ART1", clone.Rows.Single().ArticleNumber);
             }
         }
     }

@@ -65,8 +65,8 @@ namespace GalveVia.Systems.VismaAdministration
     public void Setup()
     {
       // Rewriting only when something is missing keeps an already complete menu from gaining a
-      // second copy of the tool's menu.
-      if (!this.IsSetup())
+      // second copy of the tool's menu; a menu with no file stops here.
+      if (!this.CantBeSetup() && !this.IsSetup())
       {
         // The backup must happen before the new menu is written, otherwise the copy would hold the
         // rewritten file instead of the old one.
@@ -110,9 +110,9 @@ namespace GalveVia.Systems.VismaAdministration
 
     private Option<Menu> GalveViaMenu(Menu dynamicMenu)
     {
-      // Only the first submenu whose name contains the tool's name is searched; items in later
-      // matching menus are ignored.
-      return dynamicMenu.Menus.Find(menu => menu.Name.Contains(GalveViaUtils.GetName()));
+      // Only the last submenu named as the tool is searched, the one Setup appends last; items in
+      // earlier matching menus are ignored.
+      return dynamicMenu.Menus.Reverse().Find(menu => menu.Name.Contains(GalveViaUtils.GetName()));
     }
 
     private SList<MenuItem> GalveViaMenuItems(Menu dynamicMenu)

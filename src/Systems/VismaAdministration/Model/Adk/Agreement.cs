@@ -735,7 +735,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
 		/// Base arguments pass the record and row identifiers together with the agreement-number
 		/// sort order used for lookups.
 		/// </summary>
-		public Agreement() : base(74, 75, Api.ADK_SORT_ORDER.eAgreementNr, true)
+		public Agreement() : base(74, 75, Api.ADK_SORT_ORDER.eAgreementNr, goFirst: true)
 		{
 		}
 

@@ -175,7 +175,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
                         var iFieldSize = FieldSize(iField);
                         // FieldSize returns -1 on failure, so a failed length lookup never trims
                         // the text.
-                        if (iFieldSize < value.Length)
+                        if (iFieldSize >= 0 && iFieldSize < value.Length)
                         {
                             value = value.Substring(0, iFieldSize);
                         }
@@ -225,15 +225,15 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
                     error = Api.AdkSetDouble(pData, iField, iDoubleVal);
                     break;
                 case Api.ADK_FIELD_TYPE.eUnused:
-                    break;
+                    return false;
                 case Api.ADK_FIELD_TYPE.eData:
-                    break;
+                    return false;
                 default:
-                    break;
+                    return false;
             }
 
-            // For eUnused, eData and unknown types, error is still left over from the previous
-            // call, so the result reflects that earlier call.
+            // eUnused (also a failed type lookup), eData and unknown types write nothing and return
+            // false above, so error here comes from this call's write.
             ExceptionHasHappend = error.lRc != 0;
 
             return error.lRc == 0;
@@ -270,9 +270,13 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
                 case Api.ADK_FIELD_TYPE.eChar:
                     int iFieldSize = FieldSize(iField);
                     // The buffer is pre-filled to the field length because the native call writes
-                    // into it.
-                    string szValue = new string(' ', iFieldSize);
-                    error = Api.AdkGetStr(pData, iField, ref szValue, iFieldSize);
+                    // into it. A failed length lookup (-1) leaves its error to be flagged below.
+                    string szValue = "";
+                    if (iFieldSize >= 0)
+                    {
+                        szValue = new string(' ', iFieldSize);
+                        error = Api.AdkGetStr(pData, iField, ref szValue, iFieldSize);
+                    }
                     if (error.lRc == 0)
                     {
                         value = szValue;
@@ -311,13 +315,14 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
 
                     break;
                 case Api.ADK_FIELD_TYPE.eDouble:
-                    // Indexed by decimal count 0 to 6; a field with more decimals, or -1 from a
-                    // failed lookup, would index out of range.
+                    // Indexed by decimal count 0 to 6; a field with more decimals would index out
+                    // of range. The decimals are looked up only after a good read, so a failed
+                    // read keeps its error, and a failed lookup (-1) leaves its own error.
                     string[] cDecimalFormat =
                         { "{0:0.#}", "{0:0.0}", "{0:0.00}", "{0:0.000}", "{0:0.0000}", "{0:0.00000}", "{0:0.000000}" };
                     var fDoubleVal = 0.00;
                     error = Api.AdkGetDouble(pData, iField, ref fDoubleVal);
-                    var iDecimals = FieldDecimals(iField);
+                    var iDecimals = error.lRc == 0 ? FieldDecimals(iField) : -1;
                     var iMinDecimal = iDecimals > iMaxDecimal ? iMaxDecimal : iDecimals;
                     if (error.lRc == 0)
                     {
@@ -363,8 +368,12 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
                     break;
                 case Api.ADK_FIELD_TYPE.eChar:
                     int iFieldSize = FieldSize(iField);
-                    string szValue = new string(' ', iFieldSize);
-                    error = Api.AdkGetStr(pData, iField, ref szValue, iFieldSize);
+                    string szValue = "";
+                    if (iFieldSize >= 0)
+                    {
+                        szValue = new string(' ', iFieldSize);
+                        error = Api.AdkGetStr(pData, iField, ref szValue, iFieldSize);
+                    }
                     if (error.lRc == 0)
                     {
                         return szValue;

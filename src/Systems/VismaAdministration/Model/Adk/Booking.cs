@@ -191,7 +191,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
         /// 32 and 33 are passed to the document base as it stands, with booking-number sort order,
         /// and the object moves to the first record on creation.
         /// </summary>
-        public Booking() : base(32, 33, Api.ADK_SORT_ORDER.eBookingNr, true) { }
+        public Booking() : base(32, 33, Api.ADK_SORT_ORDER.eBookingNr, goFirst: true) { }
 
         /// <summary>
         /// Rows are loaded even when the match fails, so they then belong to whatever record the

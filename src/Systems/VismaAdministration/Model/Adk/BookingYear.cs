@@ -46,14 +46,15 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
             exactMatching.Clear();
             // Switched to start-date order with save set, so the stored default also changes here.
             ChangeSortOrder(ADK_SORT_ORDER.eCodeOfBookingyearStart, false);
-            exactMatching.Add(new KeyValuePair<int, string>(0, startDate));
+            // The start date is field 1, the key of the start-date order.
+            exactMatching.Add(new KeyValuePair<int, string>(1, startDate));
             bool returnBool = FindExactly(exactMatching);
 
-            // The order is restored before a second, case-insensitive search, and that second
-            // result is the one returned.
+            // The year-code order is restored afterwards; the start-date search's result is the one
+            // returned.
             ChangeSortOrder(ADK_SORT_ORDER.eCodeOfBookingyear, false);
 
-            return FindExactly(exactMatching, true);
+            return returnBool;
         }
 
         public override object ReturnCurrent()

@@ -842,11 +842,11 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
 
             // Find by customer number
             this.exactMatching.Add(new KeyValuePair<int, string>((int)FieldCodes.CodeCustomer.eCodeCustomerNumber, customerNr));
-            // The stored sort order is restored before the search runs here, unlike
-            // FindCustomerName, which restores it after.
+            // As in FindCustomerName, the stored sort order is restored after the search.
+            bool result = this.FindExactly(this.exactMatching);
             this.ChangeSortOrder((Api.ADK_SORT_ORDER)this.iSortOrder, false);
 
-            return this.FindExactly(this.exactMatching);
+            return result;
         }
 
         /// <summary>

@@ -58,8 +58,9 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
             this.DeliveryCountry = DeliveryCountry;
 
             this.Rows = new List<DocumentRow>();
-            // Throws if Rows is null; each row is cloned one by one instead of sharing the list.
-            foreach (var row in Rows)
+            // A null Rows, as Clone passes, gives no rows; each row is cloned one by one instead of
+            // sharing the list.
+            foreach (var row in Rows ?? new List<DocumentRow>())
             {
                 this.Rows.Add(row.Clone<DocumentRow>());
             }

@@ -26,9 +26,9 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
             Note2 = note2;
             Note3 = note3;
             // A new list of cloned rows is built so that later changes to the live document's rows
-            // never show up here. Passing a null rows argument throws.
+            // never show up here. A null rows argument, as Clone passes, gives no rows.
             Rows = new List<DocumentRow>();
-            foreach (var item in rows)
+            foreach (var item in rows ?? new List<DocumentRow>())
             {
                 Rows.Add(item.Clone<DocumentRow>());
             }

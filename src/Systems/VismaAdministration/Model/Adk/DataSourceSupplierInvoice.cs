@@ -30,8 +30,8 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk {
         /// </summary>
         public DataSourceSupplierInvoice(string documentNumber, string totalAmount, string vatAmount, string invoiceDate, string dueDate, string certified, List<DocumentRow> rows, string supplierNumber, string supplierName, string currency, string currencyRate, string invoiceNumber, string ocrNumber, string project, string profitCenter) {
             // Rows gets its own list and the given rows are copied into it, so later changes to
-            // the caller's list do not affect this instance; a null rows argument makes AddRange
-            // throw.
+            // the caller's list do not affect this instance; a null rows argument, as Clone passes,
+            // gives no rows.
             Rows = new List<DocumentRow>();
 
             DocumentNumber = documentNumber;
@@ -40,7 +40,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk {
             InvoiceDate = invoiceDate;
             DueDate = dueDate;
             Certified = certified;
-            Rows.AddRange(rows);
+            Rows.AddRange(rows ?? new List<DocumentRow>());
             SupplierName = supplierName;
             SupplierNumber = supplierNumber;
             Currency = currency;

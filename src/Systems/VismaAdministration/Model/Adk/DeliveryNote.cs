@@ -33,7 +33,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
             }
         }
 
-        public DeliveryNote() : base(51, 52, Api.ADK_SORT_ORDER.eDeliveryNoteNr, true)
+        public DeliveryNote() : base(51, 52, Api.ADK_SORT_ORDER.eDeliveryNoteNr, goFirst: true)
         {
         }
 

@@ -53,6 +53,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
             _price2 = "";
             _profitCentre = "";
             _project = "";
+            _QTBooking = "";
             _quantity1 = "";
             _quantity2 = "";
             _quantity3 = "";

@@ -197,9 +197,16 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
                 this.pData = pData;
 
                 // Article-specific fields are written only for rows whose RowType in the model is
-                // empty.
-                if (row.RowType == "")
+                // empty or a single space, as the ArticleNumber setter takes the record's type.
+                if (row.RowType == "" || row.RowType == " ")
                 {
+                    // A row turned into an article row gets its type cleared first, so the
+                    // ArticleNumber setter takes the number; " " because an empty value writes
+                    // nothing.
+                    if (row.initialValues["RowType"] != row.RowType)
+                    {
+                        RowType = " ";
+                    }
                     if (row.initialValues["ArticleNumber"] != row.ArticleNumber)
                     {
                         ArticleNumber = row.ArticleNumber;
@@ -262,6 +269,10 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
                 {
                     ConnectionRow = row.ConnectionRow;
                 }
+                if (row.initialValues["ConnectionType"] != row.ConnectionType)
+                {
+                    ConnectionType = row.ConnectionType;
+                }
                 if (row.initialValues["ContributionMargin"] != row.ContributionMargin)
                 {
                     ContributionMargin = row.ContributionMargin;
@@ -286,9 +297,9 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
                 {
                     FromDocumentType = row.FromDocumentType;
                 }
-                if (row.initialValues["LabourCost"] != row.LabourCost)
+                if (hasTaxReduction && row.initialValues["LabourCost"] != row.LabourCost)
                 {
-                    FromDocumentType = row.LabourCost;
+                    LabourCost = row.LabourCost;
                 }
                 if (row.initialValues["NoteOfOutstandingOrders"] != row.NoteOfOutstandingOrders)
                 {

@@ -1814,7 +1814,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
         { }
 
         public OOFBase(int iDb, int iRowDb, Api.ADK_SORT_ORDER iSortOrder, bool goFirst) :
-            base(iDb, iRowDb, iSortOrder, goFirst)
+            base(iDb, iRowDb, iSortOrder, goFirst: goFirst)
         { }
 
         /// <summary>
@@ -1900,10 +1900,10 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
         /// </summary>
         public string CreateInvoice(bool ignoreIfAlreadyCreated)
         {
-            // A ConnectionNumber2 other than "0" means an invoice already exists; with the flag
-            // set, that number is returned and no second invoice is made. Any other value,
-            // including an empty one, counts as not invoiced.
-            if (ignoreIfAlreadyCreated && ConnectionNumber2 != "0")
+            // A ConnectionNumber2 other than "0" or empty means an invoice already exists; with the
+            // flag set, that number is returned and no second invoice is made. "0" and an empty
+            // value count as not invoiced.
+            if (ignoreIfAlreadyCreated && ConnectionNumber2 != "0" && ConnectionNumber2 != "")
                 return ConnectionNumber2;
 
             // Passing false to Invoice opens it without moving to the first record, so a new

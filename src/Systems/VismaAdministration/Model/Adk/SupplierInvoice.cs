@@ -142,9 +142,9 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
         /// Both constructors pass 8 and 9 to the base, the same indices the InvoiceDate and DueDate
         /// properties read; the parameterless one always starts at the first record.
         /// </summary>
-        public SupplierInvoice() : base(8, 9, Api.ADK_SORT_ORDER.eSupplierInvoiceNr, true) { }
+        public SupplierInvoice() : base(8, 9, Api.ADK_SORT_ORDER.eSupplierInvoiceNr, goFirst: true) { }
 
-        public SupplierInvoice(bool goFirst) : base(8, 9, Api.ADK_SORT_ORDER.eSupplierInvoiceNr, goFirst) { }
+        public SupplierInvoice(bool goFirst) : base(8, 9, Api.ADK_SORT_ORDER.eSupplierInvoiceNr, goFirst: goFirst) { }
 
         /// <summary>
         /// Finds the invoice whose field 0 (document number) equals docNr exactly, then reloads

@@ -275,8 +275,8 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
 
         /// <summary>
         /// Pushes the cached rows back into the record's row field. A count change rewrites every
-        /// row and updates Nrows; with an equal count, only rows flagged RecordChanged are written,
-        /// and nothing is sent if none are flagged.
+        /// row and updates Nrows; with an equal count, every row is rewritten when any row is
+        /// flagged RecordChanged, and nothing is sent if none are flagged.
         /// </summary>
         private bool SetRows()
         {
@@ -294,10 +294,10 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
                     int pData = Api.AdkGetDataRow(data, lRow++);
                     this.row.SetRowFromVerificationRow(pData, row);
                 }
-                // Rows beyond the new count are deleted; for example, going from 5 rows to 3
-                // deletes indices 3 and 4.
-                for (; lRow < num1; ++lRow)
-                    Api.AdkDeleteRow(this.pData, lRow);
+                // Rows beyond the new count are deleted by their row number, which starts at 1,
+                // from the highest down; for example, going from 5 rows to 3 deletes rows 5 and 4.
+                for (int iRowNr = num1; iRowNr > lRow; --iRowNr)
+                    Api.AdkDeleteRow(this.pData, iRowNr);
                 flag = Api.AdkSetData(this.pData, this.ApiRowField, data).lRc == 0;
                 // Nrows is set even when the write above failed, so the stored count can differ
                 // from the saved rows.
@@ -309,9 +309,11 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
                 foreach (VerificationRow row in this._rows)
                 {
                     int pData = Api.AdkGetDataRow(data, lRow++);
+                    // Every row is filled, so the block holds the unchanged rows too and none is
+                    // saved blank.
+                    this.row.SetRowFromVerificationRow(pData, row);
                     if (row.RecordChanged)
                     {
-                        this.row.SetRowFromVerificationRow(pData, row);
                         flag1 = true;
                     }
                 }
