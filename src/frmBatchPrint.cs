@@ -82,6 +82,7 @@ namespace GalveVia
                 {
                     MessageBox.Show("Fel uppstod vid uppkoppling mot Visma. Fel: " + connResult.ErrorText);
                     errClass.ErrorCode = 1;
+                    return;
                 }
 
                 // get document info

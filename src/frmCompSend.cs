@@ -628,6 +628,7 @@ namespace GalveVia
             if (errorLoadingForm)
             {
                 Close();
+                return;
             }
             Option<XDocument> specialAddonsXml = SpecialAddons();
             if (specialAddonsXml.IsNotEmpty())
@@ -843,10 +844,9 @@ namespace GalveVia
                 if (specialAddonsXml.IsNotEmpty())
                 {
                     var doc = specialAddonsXml.Value();
-                    // This query matches against WayOfDeliveryUnifaun as stored, while Load and
-                    // Shown matched the trimmed label text. The two sets can differ if the value
-                    // carries spaces or the label fell back to the Visma code.
-                    var _terminals = from s in doc.Root.Elements("Special") where s.Attribute("LevSatt").Value.Trim().Equals(this._currentDoc.WayOfDeliveryUnifaun) && s.Elements("Val").Count() > 0 select s;
+                    // This query matches against the trimmed label text, as Load and Shown did
+                    // when they built the controls read below.
+                    var _terminals = from s in doc.Root.Elements("Special") where s.Attribute("LevSatt").Value.Trim().Equals(lblLevSatt.Text.Trim()) && s.Elements("Val").Count() > 0 select s;
                     foreach (XElement z in _terminals)
                     {
                         SpecialAddon addon = new SpecialAddon();
@@ -911,16 +911,15 @@ namespace GalveVia
                 if (specialAddonsXml.IsNotEmpty())
                 {
                     var doc = specialAddonsXml.Value();
-                    var _terminals = from s in doc.Root.Elements("Special") where s.Attribute("LevSatt").Value.Trim().Equals(this._currentDoc.WayOfDeliveryUnifaun) && s.Elements("ServiceAddon").Count() > 0 select s;
+                    var _terminals = from s in doc.Root.Elements("Special") where s.Attribute("LevSatt").Value.Trim().Equals(lblLevSatt.Text.Trim()) && s.Elements("ServiceAddon").Count() > 0 select s;
                     foreach (XElement z in _terminals)
                     {
-                        // Relies on Load having created a "chkAdd"+code checkbox for every Special
-                        // element with a ServiceAddon for this delivery method.
-                        var cntrlAlwBtn = grpSpecial.Controls.Find("chkAdd" + z.Element("ServiceAddon").Value, false);
-                        var cntckAlwBtn = (CheckBox)cntrlAlwBtn[0];
-                        if (cntckAlwBtn.Checked)
+                        // Finds the "chkAdd"+trimmed code checkbox that Load created for the
+                        // Special element. Addons whose checkbox is missing are left out.
+                        var cntrlAlwBtn = grpSpecial.Controls.Find("chkAdd" + z.Element("ServiceAddon").Value.Trim(), false);
+                        if (cntrlAlwBtn.Length != 0 && ((CheckBox)cntrlAlwBtn[0]).Checked)
                         {
-                            darValda.Add(z.Element("ServiceAddon").Value);
+                            darValda.Add(z.Element("ServiceAddon").Value.Trim());
                         }
                     }
                 }
@@ -1535,8 +1534,8 @@ namespace GalveVia
 
         private void chbPickupTime_CheckedChanged(object sender, EventArgs e)
         {
-            dtpEarliestPickup.Enabled = chbPickupTime.Checked;
-            dtpLatestPickup.Enabled = chbPickupTime.Checked;
+            dtpEarliestPickup.Enabled = chbPickup.Checked && chbPickupTime.Checked;
+            dtpLatestPickup.Enabled = chbPickup.Checked && chbPickupTime.Checked;
         }
 
         private void txtHight_TextChanged(object sender, EventArgs e)

@@ -18,10 +18,10 @@ namespace GalveVia
 
         private List<string> _documents;
         /// <summary>
-        /// Static, so every instance shares it. It is set only when HandleDirCommand succeeds and
-        /// is what QuickSend sends.
+        /// This form's own document. It is set only when HandleDirCommand succeeds and is what
+        /// QuickSend sends.
         /// </summary>
-        private static VismaOrder _currentDoc;
+        private VismaOrder _currentDoc;
         public List<KolliSetting> _myKolliSettings;
         private bool errorStopLoad;
         private int timer;
@@ -88,9 +88,9 @@ namespace GalveVia
             }
             else
             {
-                // In single mode the result is not checked. The form stays open and the user sends
-                // with the button.
-                HandleDirCommand(_ftgPath, _admPath, _register, _document);
+                // In single mode the form stays open and the user sends with the button, which
+                // stays disabled when the document could not be fetched.
+                btnQuickSend.Enabled = HandleDirCommand(_ftgPath, _admPath, _register, _document).ErrorCode == 0;
             }
 
         }
@@ -160,6 +160,7 @@ namespace GalveVia
                     return e;
                 }
             }
+            timer = 0;
 
                 // A second connect after the loop; its error text is what the user sees.
                 ErrorClass isconnectresult = VismaConnectManager.ConnectToSpcs(inFtgpath, inAdmPath);

@@ -130,11 +130,21 @@ namespace GalveVia
                             {
                                 item.UseCode = "False";
                             }
+                            else
+                            {
+                                item.UseCode = "True";
+                                item.Prio = cmbPrioTel.Text.Replace("Prio ", "");
+                            }
                             break;
                         case "Sms":
                             if (cmbPrioSms.Text == "Använd ej")
                             {
                                 item.UseCode = "False";
+                            }
+                            else
+                            {
+                                item.UseCode = "True";
+                                item.Prio = cmbPrioSms.Text.Replace("Prio ", "");
                             }
                             break;
                         case "Fax":
@@ -142,17 +152,32 @@ namespace GalveVia
                             {
                                 item.UseCode = "False";
                             }
+                            else
+                            {
+                                item.UseCode = "True";
+                                item.Prio = cmbPrioFax.Text.Replace("Prio ", "");
+                            }
                             break;
                         case "E-post":
                             if (cmbPrioEpost.Text == "Använd ej")
                             {
                                 item.UseCode = "False";
                             }
+                            else
+                            {
+                                item.UseCode = "True";
+                                item.Prio = cmbPrioEpost.Text.Replace("Prio ", "");
+                            }
                             break;
                         case "Brev":
                             if (cmbPrioBrev.Text == "Använd ej")
                             {
                                 item.UseCode = "False";
+                            }
+                            else
+                            {
+                                item.UseCode = "True";
+                                item.Prio = cmbPrioBrev.Text.Replace("Prio ", "");
                             }
                             break;
                     }

@@ -711,7 +711,7 @@ namespace GalveVia
             }
             else
             {
-                _myKolliSettings.Add(tempKolliSetting);
+                _myKolliSettings = new System.Collections.Generic.List<Enteties.KolliSetting> { tempKolliSetting };
             }
 
             AppFilesUtils.SaveMyKolliSettings(_myKolliSettings);

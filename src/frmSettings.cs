@@ -475,7 +475,7 @@ namespace GalveVia
             
             try
             {
-                string _kundNumUni = sharedManager.Read("UNIFAUNCUSTOMERNBR", "UniCustomerNbr");
+                string _kundNumUni = _ini.Read("UNIFAUNCUSTOMERNBR", "UniCustomerNbr");
                 txtUniKundNr.Text = _kundNumUni;
             }
             catch (Exception ex)

@@ -17,7 +17,9 @@ namespace GalveVia
             if (levSatt.Equals(""))
             {
                 MessageBox.Show("Du har inte valt leveransätt!");
-                Close();
+                // Closed once shown: closed here, before it has a window, it would be disposed
+                // and the caller's Show would throw.
+                Load += (sender, e) => Close();
                 return;
             }
             this.lblLevSatt.Text = levSatt;
@@ -205,6 +207,7 @@ namespace GalveVia
             catch (Exception E)
             {
                 MessageBox.Show(E.ToString());
+                return;
             }
 
 

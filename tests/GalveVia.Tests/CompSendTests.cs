@@ -195,6 +195,19 @@ namespace GalveVia.Tests
         }
 
         [Fact]
+        public void AServiceAddOnWrittenOnALineOfItsOwnIsSent()
+        {
+            using (var sandbox = new Sandbox())
+            {
+                SFile uo = Settle(sandbox);
+                AppFilesUtils.SpecialAddonsXml().Write("<Specials>\n  <Special LevSatt=\"P19\">\n    <ServiceAddon Checked=\"True\" Description=\"Flex\">\n      DLVFLEX\n    </ServiceAddon>\n  </Special>\n</Specials>");
+
+                Assert.Equal("", Send(sandbox, "3", "1001", form => Assert.True(Special<CheckBox>(form, "chkAddDLVFLEX").Checked)));
+                Assert.NotNull(Addon(File(uo), "DLVFLEX"));
+            }
+        }
+
+        [Fact]
         public void ADomesticSendHoldsNoCustomsDeclaration()
         {
             using (var sandbox = new Sandbox())

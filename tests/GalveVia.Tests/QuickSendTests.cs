@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using GalveVia.Common;
@@ -35,8 +34,6 @@ namespace GalveVia.Tests
 
         private static Ui Launch(Sandbox sandbox, string type, string number, string action, params Func<Form, bool>[] handlers)
         {
-            // Each start of the program is a new process, in which no document has been read yet.
-            typeof(frmQuickSend).GetField("_currentDoc", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             return TestLauncher.Run(TestLauncher.Arguments(sandbox, type, number, action), handlers).ui;
         }
 
@@ -153,6 +150,27 @@ namespace GalveVia.Tests
 
                 Assert.Equal(1, NShiftFileManager.QuickSend(order, new SenderIdSetting { SenderId = "Z11" }).ErrorCode);
                 Assert.Empty(folder.Children());
+            }
+        }
+
+        [Fact]
+        public void ARecordNotFoundLeavesNothingToSendNotEvenTheRecordOfAnEarlierStart()
+        {
+            using (var sandbox = new Sandbox())
+            {
+                SFile folder = Settings(sandbox);
+                Send(sandbox, folder, "3", "1001");
+                bool canSend = true;
+                Ui ui = Launch(sandbox, "3", "1002", "DIR", Ui.On<frmQuickSend>(form =>
+                {
+                    canSend = Ui.Control<Button>(form, "btnQuickSend").Enabled;
+                    if (canSend) Ui.Invoke(form, "btnQuickSend_Click");
+                    form.Close();
+                }));
+
+                Assert.Contains("Order 1002 exsisterar ej", ui.MessagesText);
+                Assert.False(canSend);
+                Assert.Single(folder.Children());
             }
         }
 

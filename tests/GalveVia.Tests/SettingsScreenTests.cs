@@ -43,6 +43,9 @@ namespace GalveVia.Tests
             box.SelectedIndex = box.Items.Cast<object>().ToList().FindIndex(boxItem => boxItem.ToString().StartsWith(item));
         }
 
+        private static string Notices(Service service) =>
+            string.Join(",", service.NoteInfo.NoteChoiceList.Select(choice => choice.Type + "=" + choice.UseCode + " " + choice.Prio));
+
         private static void MapPN(Sandbox sandbox) =>
             AppFilesUtils.SaveMyServices(new[] { new Service { VismaCode = "PN", UniCode = "P19", NoteInfo = new NoteInfoItem() } });
 
@@ -52,6 +55,9 @@ namespace GalveVia.Tests
             using (var sandbox = new Sandbox())
             {
                 SFile shared = sandbox.Root.Child("Delad");
+                // The nShift customer number that an earlier save kept in the local file.
+                sandbox.LocalIni.Write("UNIFAUNCUSTOMERNBR", "UniCustomerNbr", "12345");
+                string customerNumber = null;
                 Ui ui = Settings(sandbox, form =>
                 {
                     Control<TextBox>(form, "txtUnifaunOrderPath").Text = sandbox.Root.Child("UO").fullPath;
@@ -86,9 +92,11 @@ namespace GalveVia.Tests
                 {
                     Assert.Equal(shared.fullPath, Control<TextBox>(form, "tbCommonSettingsPath").Text);
                     Assert.Equal(sandbox.Root.Child("Rapport").fullPath, Control<TextBox>(form, "txtReportFilePath").Text);
+                    customerNumber = Control<TextBox>(form, "txtUniKundNr").Text;
                     Assert.True(Control<RadioButton>(form, "rdbCodOrderNrCustNr").Checked && Control<RadioButton>(form, "rdbCodOcrNr").Checked);
                     Assert.Equal("Z11", Control<DataGridView>(form, "dataGridViewSender").Rows[0].Cells[1].Value);
                 });
+                Assert.Equal("12345", customerNumber);
             }
         }
 
@@ -105,6 +113,9 @@ namespace GalveVia.Tests
                     Pick(form, "cmbVismaLevSatt", "PN");
                     Assert.True(Control<ComboBox>(form, "cmbPrioEpost").Visible);
                     Pick(form, "cmbPrioEpost", "Använd ej");
+                    // The letter before the SMS.
+                    Pick(form, "cmbPrioSms", "Prio 2");
+                    Pick(form, "cmbPrioBrev", "Prio 1");
                     Control<RadioButton>(form, "rdbSmsMobil").Checked = true;
                     Control<RadioButton>(form, "rdbTelNotUsed").Checked = true;
                     Ui.Invoke(form, "btnAddLevSatt_Click");
@@ -118,9 +129,8 @@ namespace GalveVia.Tests
                     Assert.Equal(1, Control<TabControl>(form, "tabControl1").SelectedIndex);
                     Ui.Invoke(form, "btnSaveLevSatt_Click");
 
-                    Assert.Equal(new[] { "PN P19 Sms=True,E-post=False,Brev=True", "DHL P19 Sms=True,E-post=True,Brev=True" },
-                        AppFilesUtils.MyServices().Map(service => service.VismaCode + " " + service.UniCode + " " +
-                            string.Join(",", service.NoteInfo.NoteChoiceList.Select(choice => choice.Type + "=" + choice.UseCode))));
+                    Assert.Equal(new[] { "PN P19 Sms=True 2,E-post=False 2,Brev=True 1", "DHL P19 Sms=True 1,E-post=True 2,Brev=True 3" },
+                        AppFilesUtils.MyServices().Map(service => service.VismaCode + " " + service.UniCode + " " + Notices(service)));
 
                     Control<DataGridView>(form, "dataGridViewMyLevSatt").Rows[1].Selected = true;
                     Ui.Invoke(form, "btnDeleteLevSatt_Click");
@@ -129,6 +139,7 @@ namespace GalveVia.Tests
 
                 Assert.Contains("byta flik utan att spara", ui.MessagesText);
                 Assert.Equal("PN", AppFilesUtils.MyServices().Single().VismaCode);
+                Assert.Equal("Sms=True 2,E-post=False 2,Brev=True 1", Notices(AppFilesUtils.MyServices().Single()));
                 Assert.Equal("M NU", sandbox.LocalIni.Read("NOTENUMBERS", "SMS") + " " + sandbox.LocalIni.Read("NOTENUMBERS", "TEL"));
             }
         }
@@ -197,6 +208,43 @@ namespace GalveVia.Tests
                     Assert.True(Control<RadioButton>(form, "rbtnBalance").Checked && Control<RadioButton>(form, "rdbReportBackKolliNumber").Checked);
                     Assert.Equal(1, Control<DataGridView>(form, "dataGridViewRecFreight").RowCount);
                 });
+            }
+        }
+
+        [Fact]
+        public void SpecialAddOnsOfADeliveryMethodWithoutNShiftCodeAreRefusedWithAMessage()
+        {
+            using (var sandbox = new Sandbox())
+            {
+                AppFilesUtils.SaveMyServices(new[] { new Service { VismaCode = "PN", UniCode = "", NoteInfo = new NoteInfoItem() } });
+                Ui ui = Settings(sandbox, form =>
+                {
+                    Select(form, 1);
+                    Control<DataGridView>(form, "dataGridViewMyLevSatt").Rows[0].Selected = true;
+                    Ui.Invoke(form, "dataGridViewMyLevSatt_DoubleClick");
+                });
+
+                Assert.Equal("Du har inte valt leveransätt!", ui.MessagesText);
+            }
+        }
+
+        [Fact]
+        public void SpecialAddOnsThatCouldNotBeWrittenAreNotReportedSaved()
+        {
+            // The local settings folder, where the special add-ons are kept, is not there.
+            using (var sandbox = new Sandbox())
+            {
+                Ui ui = Ui.Run(() => new frmSpecialAdd("P19").ShowDialog(), User<frmSpecialAdd>(form =>
+                {
+                    Control<CheckBox>(form, "chkService").Checked = true;
+                    Control<TextBox>(form, "txtAddon").Text = "DLVFLEX";
+                    Ui.Invoke(form, "btnSaveLevSatt_Click");
+                }));
+
+                Assert.True(ui.Error == null, ui.Error?.ToString());
+                Assert.Single(ui.Messages);
+                Assert.DoesNotContain("sparade", ui.MessagesText);
+                Assert.False(AppFilesUtils.SpecialAddonsXml().Exists());
             }
         }
 
