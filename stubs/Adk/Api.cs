@@ -619,7 +619,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
             return Ok;
         }
 
-        /// <summary>Deletes row number row (1-based, as DocumentBaseFunctions numbers them) from the
+        /// <summary>Deletes the row at index row (zero-based, as AdkGetData's row index) from the
         /// buffer's rows.</summary>
         public static ADKERROR AdkDeleteRow(int h, int row)
         {
@@ -627,8 +627,8 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
             if (handle == null) return Result(BadHandle);
             if (!rowFields.TryGetValue(handle.Table, out var rowField)) return Result(NoSuchRow);
             var rows = handle.Buffer.RowsOf(rowField);
-            if (row < 1 || row > rows.Count) return Result(NoSuchRow);
-            rows.RemoveAt(row - 1);
+            if (row < 0 || row >= rows.Count) return Result(NoSuchRow);
+            rows.RemoveAt(row);
             return Ok;
         }
     }

@@ -231,6 +231,24 @@ namespace GalveVia.Tests
         }
 
         [Fact]
+        public void AnOrderRowTakenOffIsDeletedFromTheOrder()
+        {
+            using (var sandbox = new Sandbox().Connect())
+            {
+                var order = new Order();
+                order.DocumentNumber = "1001";
+                Assert.True(order.Find());
+                order.Rows.RemoveAt(0);
+                Assert.True(order.Update());
+                order.CloseObject();
+
+                string file = sandbox.CompanyFile.Content();
+                Assert.Contains("103/0/0=ART2\n", file);
+                Assert.DoesNotContain("103/1/", file);
+            }
+        }
+
+        [Fact]
         public void VoucherRowsTakenOffAreDeletedFromTheVoucher()
         {
             using (var sandbox = new Sandbox(Seeds.Company + "[65]\n0=1\n1=7\n14/0/8=1910\n14/1/8=2640\n14/2/8=3001\n14/3/8=3740\n").Connect())

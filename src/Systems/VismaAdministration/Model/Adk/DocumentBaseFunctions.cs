@@ -193,10 +193,11 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
                         }
 
                         // Rows are deleted from the highest number down. Removing a lower row
-                        // first would shift the numbers of the rows still to be deleted.
+                        // first would shift the numbers of the rows still to be deleted. The
+                        // native index is zero-based, so row number 5 is deleted at index 4.
                         foreach (var item in deleteRows.Reverse<int>())
                         {
-                            error = Api.AdkDeleteRow(pData, item);
+                            error = Api.AdkDeleteRow(pData, item - 1);
 
                             if (error.lRc != 0)
                             {

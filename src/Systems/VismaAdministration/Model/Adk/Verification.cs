@@ -294,14 +294,16 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
                     int pData = Api.AdkGetDataRow(data, lRow++);
                     this.row.SetRowFromVerificationRow(pData, row);
                 }
-                // Rows beyond the new count are deleted by their row number, which starts at 1,
-                // from the highest down; for example, going from 5 rows to 3 deletes rows 5 and 4.
-                for (int iRowNr = num1; iRowNr > lRow; --iRowNr)
-                    Api.AdkDeleteRow(this.pData, iRowNr);
+                // Rows beyond the new count are deleted from the highest index down, so no
+                // deletion shifts a row still to be deleted; for example, going from 5 rows to 3
+                // deletes indices 4 and 3.
+                for (int iRow = num1 - 1; iRow >= lRow; --iRow)
+                    Api.AdkDeleteRow(this.pData, iRow);
                 flag = Api.AdkSetData(this.pData, this.ApiRowField, data).lRc == 0;
-                // Nrows is set even when the write above failed, so the stored count can differ
-                // from the saved rows.
-                this.Nrows = count1.ToString();
+                // Nrows is set only when the write above succeeded, so the stored count matches
+                // the saved rows.
+                if (flag)
+                    this.Nrows = count1.ToString();
             }
             else
             {
