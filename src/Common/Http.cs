@@ -25,12 +25,7 @@ namespace GalveVia.Common
 
 		public async Task<Try<Xml>> GetXmlAsync(string url)
 		{
-			Try<Xml> xmlAsyncTry = await Try<Xml>.WithFuncAsync(async () =>
-			{
-				Try<Xml> tryXmlAsync = await TryGetXmlAsync(url);
-				return tryXmlAsync;
-			});
-			return xmlAsyncTry;
+			return await Try<Xml>.WithFuncAsync(() => TryGetXmlAsync(url));
 		}
 
 		private async Task<Try<Xml>> TryGetXmlAsync(string url)
@@ -45,12 +40,7 @@ namespace GalveVia.Common
 
 		public async Task<Try<Xml>> PostXmlAsync(string url, Xml xml)
 		{
-			Try<Xml> xmlAsyncTry = await Try<Xml>.WithFuncAsync(async () =>
-			{
-				Try<Xml> tryXmlAsync = await TryPostXmlAsync(url, xml);
-				return tryXmlAsync;
-			});
-			return xmlAsyncTry;
+			return await Try<Xml>.WithFuncAsync(() => TryPostXmlAsync(url, xml));
 		}
 
 		public async Task<Try<Xml>> TryPostXmlAsync(string url, Xml xml)

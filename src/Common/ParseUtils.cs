@@ -82,8 +82,7 @@ namespace GalveVia.Common
         {
             if (booleanObject is bool)
             {
-                bool boolean = (bool)booleanObject;
-                return Option<bool>.WithValue(boolean);
+                return Option<bool>.WithValue((bool)booleanObject);
             }
 
             return ParseString(booleanObject).FlatMap(ParseBoolean);

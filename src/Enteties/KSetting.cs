@@ -57,8 +57,7 @@ namespace GalveVia.Enteties
         {
             get
             {
-                bool value = ParseUtils.ParseBoolean(Use).Value();
-                return value;
+                return ParseUtils.ParseBoolean(Use).Value();
             }
         }
         
