@@ -7,7 +7,7 @@ namespace GalveVia.Enteties
     public class ReceiverFreight
     {
         private string _vismaCustNo;
-        private string _specCustNo;
+        private string _spedCustNo;
         private string _uniLevCode;
 
         public string VismaCustNo
@@ -16,13 +16,10 @@ namespace GalveVia.Enteties
             set { _vismaCustNo = value; }
         }
 
-        /// <summary>
-        /// The property name says Sped while its field is named spec; both hold the same value.
-        /// </summary>
         public string SpedCustNo
         {
-            get { return _specCustNo; }
-            set { _specCustNo = value; }
+            get { return _spedCustNo; }
+            set { _spedCustNo = value; }
         }
 
         public string UniLevCode
