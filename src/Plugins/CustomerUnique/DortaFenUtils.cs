@@ -36,28 +36,28 @@ namespace GalveVia.Plugins.CustomerUnique
                 // The file content is URL encoded into the form body.
                 string postData = string.Format("trackingNumbers={0}", WebUtility.UrlEncode(File.ReadAllText(reportFilePath)));
                 string url = "http://shop.example/catalog/orderfeedback.php";
-                HttpWebRequest wrObject = (HttpWebRequest)WebRequest.Create(url);
-                wrObject.Method = "POST";
+                HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
+                request.Method = "POST";
 
                 // Create a new encoding.
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 // The URL encoded data holds ASCII characters only.
                 byte[] post = encoding.GetBytes(postData);
 
-                wrObject.ContentType = "application/x-www-form-urlencoded";
-                wrObject.ContentLength = post.Length;
+                request.ContentType = "application/x-www-form-urlencoded";
+                request.ContentLength = post.Length;
 
-                using (Stream newStream = wrObject.GetRequestStream())
+                using (Stream newStream = request.GetRequestStream())
                 {
                     // Send the data.
                     newStream.Write(post, 0, post.Length);
                 }
 
                 // Get a response from the site.
-                using (WebResponse resp = wrObject.GetResponse())
-                using (StreamReader loResponseStream = new StreamReader(resp.GetResponseStream()))
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader responseReader = new StreamReader(response.GetResponseStream()))
                 {
-                    string res = loResponseStream.ReadToEnd();
+                    responseReader.ReadToEnd();
                 }
             }
             // Returns true in every case, including when the file does not exist.
