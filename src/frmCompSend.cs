@@ -128,7 +128,7 @@ namespace GalveVia
 
             // Kolli types are loaded before the settings, so a Kollislag default from
             // ConfigureKolliSettings can match a loaded item.
-            FillKolliTypesComboBoxFromExcel(cmbKollislag);
+            FillKolliTypesComboBox(cmbKollislag);
 
             _myKolliSettings = new List<KolliSetting>();
 

@@ -223,7 +223,7 @@ namespace GalveVia
             // text boxes show stored values when the window appears.
             LoadIniSettings(ref updateNumbers);
 
-            FormUtils.FillKolliTypesComboBoxFromExcel(cmbKollislag);
+            FormUtils.FillKolliTypesComboBox(cmbKollislag);
             LoadSenderIdGrid();
             LoadAviseringsInfo();
 

@@ -35,7 +35,7 @@ namespace GalveVia.Common
                 .IfNotEmpty(cubicDecimetres => volume.Text = Math.Round(cubicDecimetres, 3).ToString());
         }
 
-        public static void FillKolliTypesComboBoxFromExcel(ComboBox comboBox)
+        public static void FillKolliTypesComboBox(ComboBox comboBox)
         {
             comboBox.Items.Clear();
             comboBox.Items.AddRange(NShiftUtils.KolliTypes().Cast<object>().ToArray());
