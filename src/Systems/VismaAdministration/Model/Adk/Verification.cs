@@ -263,13 +263,13 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
         protected void GetRows()
         {
             this._rows.Clear();
-            int num1 = 0;
-            int.TryParse(this.Nrows, out num1);
-            int pData = 0;
-            for (int lRow = 0; lRow < num1; ++lRow)
+            int iNrows = 0;
+            int.TryParse(this.Nrows, out iNrows);
+            int pRowData = 0;
+            for (int lRow = 0; lRow < iNrows; ++lRow)
             {
-                Api.AdkGetData(this.pData, this.ApiRowField, lRow, ref pData);
-                this._rows.Add(this.row.GetRowAsVerificationRow(pData));
+                Api.AdkGetData(this.pData, this.ApiRowField, lRow, ref pRowData);
+                this._rows.Add(this.row.GetRowAsVerificationRow(pRowData));
             }
         }
 
@@ -280,49 +280,49 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
         /// </summary>
         private bool SetRows()
         {
-            int count1 = this._rows.Count;
+            int iCount = this._rows.Count;
             // int.Parse throws when Nrows is empty or not a number, so Add and Update need a
             // record with a valid row count.
-            int num1 = int.Parse(this.Nrows);
-            int data = Api.AdkCreateDataRow(this.iRowDb, count1);
+            int iNrows = int.Parse(this.Nrows);
+            int iDataRow = Api.AdkCreateDataRow(this.iRowDb, iCount);
             int lRow = 0;
-            bool flag = true;
-            if (count1 != num1)
+            bool returnValue = true;
+            if (iCount != iNrows)
             {
                 foreach (VerificationRow row in this._rows)
                 {
-                    int pData = Api.AdkGetDataRow(data, lRow++);
-                    this.row.SetRowFromVerificationRow(pData, row);
+                    int pRowData = Api.AdkGetDataRow(iDataRow, lRow++);
+                    this.row.SetRowFromVerificationRow(pRowData, row);
                 }
                 // Rows beyond the new count are deleted from the highest index down, so no
                 // deletion shifts a row still to be deleted; for example, going from 5 rows to 3
                 // deletes indices 4 and 3.
-                for (int iRow = num1 - 1; iRow >= lRow; --iRow)
+                for (int iRow = iNrows - 1; iRow >= lRow; --iRow)
                     Api.AdkDeleteRow(this.pData, iRow);
-                flag = Api.AdkSetData(this.pData, this.ApiRowField, data).lRc == 0;
+                returnValue = Api.AdkSetData(this.pData, this.ApiRowField, iDataRow).lRc == 0;
                 // Nrows is set only when the write above succeeded, so the stored count matches
                 // the saved rows.
-                if (flag)
-                    this.Nrows = count1.ToString();
+                if (returnValue)
+                    this.Nrows = iCount.ToString();
             }
             else
             {
-                bool flag1 = false;
+                bool sendToBackend = false;
                 foreach (VerificationRow row in this._rows)
                 {
-                    int pData = Api.AdkGetDataRow(data, lRow++);
+                    int pRowData = Api.AdkGetDataRow(iDataRow, lRow++);
                     // Every row is filled, so the block holds the unchanged rows too and none is
                     // saved blank.
-                    this.row.SetRowFromVerificationRow(pData, row);
+                    this.row.SetRowFromVerificationRow(pRowData, row);
                     if (row.RecordChanged)
                     {
-                        flag1 = true;
+                        sendToBackend = true;
                     }
                 }
-                if (flag1)
-                    flag = Api.AdkSetData(this.pData, this.ApiRowField, data).lRc == 0;
+                if (sendToBackend)
+                    returnValue = Api.AdkSetData(this.pData, this.ApiRowField, iDataRow).lRc == 0;
             }
-            return flag;
+            return returnValue;
         }
 
         /// <summary>
