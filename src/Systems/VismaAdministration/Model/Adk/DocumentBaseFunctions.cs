@@ -84,11 +84,11 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
             _rows.Clear();
             int iNrows = 0;
             int.TryParse(Nrows, out iNrows);
-            int iRowDb = 0;
+            int pRowData = 0;
             for (int iRow = 0; iRow < iNrows; iRow++)
             {
-                Api.AdkGetData(pData, ApiRowField, iRow, ref iRowDb);
-                _rows.Add(row.GetRowAsDocumentRow(iRowDb, iRow + 1, GetArticleStock));
+                Api.AdkGetData(pData, ApiRowField, iRow, ref pRowData);
+                _rows.Add(row.GetRowAsDocumentRow(pRowData, iRow + 1, GetArticleStock));
             }
         }
 
@@ -138,8 +138,8 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
 
                         foreach (var item in addDocumentRows)
                         {
-                            int iRow2 = Api.AdkGetDataRow(iDataRow, iRow++);
-                            row.SetRowFromDocumentRow(iRow2, item, HasTaxReduction == "True");
+                            int pRowData = Api.AdkGetDataRow(iDataRow, iRow++);
+                            row.SetRowFromDocumentRow(pRowData, item, HasTaxReduction == "True");
                             sendToBackend = true;
                         }
                         Nrows = iCount.ToString();
@@ -157,11 +157,11 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
 
                             if (item.RecordChanged == true)
                             {
-                                int iRow2 = 0;
+                                int pRowData = 0;
                                 // The native index is zero-based, so row number 5 is read at index
                                 // 4.
-                                Api.AdkGetData(pData, ApiRowField, current - 1, ref iRow2);
-                                row.SetRowFromDocumentRow(iRow2, item, HasTaxReduction == "True");
+                                Api.AdkGetData(pData, ApiRowField, current - 1, ref pRowData);
+                                row.SetRowFromDocumentRow(pRowData, item, HasTaxReduction == "True");
                             }
 
                             cur = current;
@@ -221,9 +221,9 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
         /// </summary>
         public void ReloadRows()
         {
-            var tmp = error;
+            var oldError = error;
             GetRows();
-            error = tmp;
+            error = oldError;
         }
 
         public void SetDb(int iDb, int iRowDb)
