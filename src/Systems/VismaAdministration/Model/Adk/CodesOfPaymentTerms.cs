@@ -20,11 +20,11 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
         /// <summary>
         /// Exact case-insensitive match on field 0, the terms code, after clearing the struct.
         /// </summary>
-        public bool FindPaymentTerms(string unitCode)
+        public bool FindPaymentTerms(string paymentTermsCode)
         {
             ResetStruct();
             exactMatching.Clear();
-            exactMatching.Add(new KeyValuePair<int, string>(0, unitCode));
+            exactMatching.Add(new KeyValuePair<int, string>(0, paymentTermsCode));
             return FindExactly(exactMatching, true);
         }
 
