@@ -169,8 +169,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
         /// </summary>
         public override object ReturnCurrent()
         {
-            var o = new DataSourceSupplierInvoice(DocumentNumber, TotalAmount, VatAmount, InvoiceDate, DueDate, Certified, Rows, SupplierNumber, SupplierName, Currency, CurrencyRate, InvoiceNumber, OCRNumber, Project, ProfitCenter);
-            return o;
+            return new DataSourceSupplierInvoice(DocumentNumber, TotalAmount, VatAmount, InvoiceDate, DueDate, Certified, Rows, SupplierNumber, SupplierName, Currency, CurrencyRate, InvoiceNumber, OCRNumber, Project, ProfitCenter);
         }
     }
 }

@@ -237,7 +237,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
         public List<VerificationRow> Rows
         {
             get { return this._rows; }
-            set { List<VerificationRow> rows = value; }
+            set { }
         }
 
         public Verification() : base(65, Api.ADK_SORT_ORDER.eVerificationNr)

@@ -48,8 +48,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
 
         public override object ReturnCurrent()
         {            
-            var o = new DataSourceWayOfDelivery(Code, Text);
-            return o;
+            return new DataSourceWayOfDelivery(Code, Text);
         }
     }
 

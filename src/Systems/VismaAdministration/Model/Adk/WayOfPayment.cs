@@ -60,8 +60,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
         /// </summary>
         public override object ReturnCurrent()
         {
-            var o = new DataSourceWayOfPayment(Code, Text, Account);
-            return o;
+            return new DataSourceWayOfPayment(Code, Text, Account);
         }
     }
 

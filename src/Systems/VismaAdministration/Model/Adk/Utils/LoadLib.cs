@@ -13,7 +13,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk.Utils
         /// </summary>
         public static bool Load(string libPath)
         {
-            var libptr = LoadLibrary(libPath);
+            LoadLibrary(libPath);
             return true;
         }
     }
