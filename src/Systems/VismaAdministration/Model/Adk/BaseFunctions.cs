@@ -633,7 +633,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
             {
                 var found = 0;
 
-                for (var maxFound = true; maxFound; maxFound = bAccending ? Next() : Prev())
+                for (var onRecord = true; onRecord; onRecord = bAccending ? Next() : Prev())
                 {
                     // The cast throws if the field's object type is not C, or is null when the
                     // read fails.
