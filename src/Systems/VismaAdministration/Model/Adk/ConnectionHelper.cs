@@ -38,18 +38,18 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
         {
             // The folder holding Adk.dll is read from the App Paths registry entry of the
             // installed program; either a missing key or a missing AdkDll value yields null here.
-            string value = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\App Paths\\SpcsAdm.Exe")?.GetValue("AdkDll")?.ToString();
+            string adkFolder = Registry.LocalMachine.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\App Paths\\SpcsAdm.Exe")?.GetValue("AdkDll")?.ToString();
 
             // Without an install location there is nothing to load, so the open fails without
             // setting errMsg.
-            if (value == null)
+            if (adkFolder == null)
             {                
                 return false;
             }
 
             // The native library must be loaded before any Api call, otherwise the entry points
             // cannot be resolved.
-            if (LoadLib.Load(Path.Combine(value, "Adk.dll")))
+            if (LoadLib.Load(Path.Combine(adkFolder, "Adk.dll")))
             {
                 // The paths are passed by reference because the native signature takes them that
                 // way; the backend may write back into them.
