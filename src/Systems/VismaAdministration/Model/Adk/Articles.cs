@@ -446,11 +446,11 @@ public class Articles : BaseFunctions
 	/// <summary>
 	/// Table 1 sorted by article number.
 	/// </summary>
-	public Articles() : base(1, Api.ADK_SORT_ORDER.eArticleNr) => usedObjects.Add( cou );
+	public Articles() : base((int)Api.ADK_STRUCTS.eArtikel, Api.ADK_SORT_ORDER.eArticleNr) => usedObjects.Add( cou );
     /// <summary>
     /// goFirst is passed to the base class to decide whether to move to the first record at once.
     /// </summary>
-    public Articles(bool goFirst) : base(1, Api.ADK_SORT_ORDER.eArticleNr, goFirst) => usedObjects.Add( cou );
+    public Articles(bool goFirst) : base((int)Api.ADK_STRUCTS.eArtikel, Api.ADK_SORT_ORDER.eArticleNr, goFirst) => usedObjects.Add( cou );
     #region methods
     /// <summary>
     /// Exact search on article number; the previous sort order is restored afterwards so browsing

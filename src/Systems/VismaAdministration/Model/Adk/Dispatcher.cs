@@ -9,7 +9,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
         public string Name { get => (GetFieldValueAsString(1)); set => SetFieldValueFromString(1, value); }
         public string OurCustomerNumber { get => (GetFieldValueAsString(2)); set => SetFieldValueFromString(2, value); }
 
-        public Dispatcher() : base(31, Api.ADK_SORT_ORDER.eDispatcher)
+        public Dispatcher() : base((int)Api.ADK_STRUCTS.eSpeditor, Api.ADK_SORT_ORDER.eDispatcher)
         {
         }
 

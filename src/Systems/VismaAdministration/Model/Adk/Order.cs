@@ -1882,11 +1882,11 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
     public class Order : OOFBase
     {
         public Order() :
-            base(2, 3, Api.ADK_SORT_ORDER.eOrderNr)
+            base((int)Api.ADK_STRUCTS.eOrder, 3, Api.ADK_SORT_ORDER.eOrderNr)
         { }
 
         public Order(bool goFirst) :
-            base(2, 3, Api.ADK_SORT_ORDER.eOrderNr, goFirst)
+            base((int)Api.ADK_STRUCTS.eOrder, 3, Api.ADK_SORT_ORDER.eOrderNr, goFirst)
         { }
 
         public string CreateInvoice()
