@@ -114,7 +114,7 @@ namespace GalveVia
             cmdKolliChoice.Items.Add("Totalt för alla kolli");
             cmdKolliChoice.Items.Add("Per kolli");
             
-            IEnumerable<XElement> _terminals;
+            IEnumerable<XElement> specials;
 
             // The Visma connection must be open before any lookup. Every later failure path closes
             // it and sets errorLoadingForm so that Shown closes the form.
@@ -164,15 +164,15 @@ namespace GalveVia
             }
             if (_register == "4")
             {
-                ErrorClass CheckOrder = VismaManager.CheckIfInvoiceExist(Convert.ToDouble(this._document));
-                if (CheckOrder.ErrorCode != 0)
+                ErrorClass CheckInvoice = VismaManager.CheckIfInvoiceExist(Convert.ToDouble(this._document));
+                if (CheckInvoice.ErrorCode != 0)
                 {
-                    MessageBox.Show("Fel vid sökning av faktura. Fel: " + CheckOrder.ErrorText);
+                    MessageBox.Show("Fel vid sökning av faktura. Fel: " + CheckInvoice.ErrorText);
                     VismaConnectManager.CloseVismaConnection();
                     errorLoadingForm = true;
                     return;
                 }
-                bool invoiceExist = (bool)CheckOrder.ReturnValue;
+                bool invoiceExist = (bool)CheckInvoice.ReturnValue;
                 if (!invoiceExist)
                 {
                     MessageBox.Show("Faktura " + this._document + " exsisterar ej i det aktuella företeget.");
@@ -346,17 +346,17 @@ namespace GalveVia
                 try
                 {
                     var doc = specialAddonsXml.Value();
-                    _terminals = from s in doc.Root.Elements("Special") where s.Attribute("LevSatt").Value.Trim().Equals(lblLevSatt.Text.Trim()) select s;
+                    specials = from s in doc.Root.Elements("Special") where s.Attribute("LevSatt").Value.Trim().Equals(lblLevSatt.Text.Trim()) select s;
 
-                    if (_terminals != null)
+                    if (specials != null)
                     {
-                        if (_terminals.Count() > 0)
+                        if (specials.Count() > 0)
                         {
                             bool useFlexText = false;
                             bool addonCheck = false;
                             int lastTop = lblAddonTxt.Location.Y;
 
-                            foreach (XElement z in _terminals)
+                            foreach (XElement z in specials)
                             {
                                 if (z.Element("ReceiverReturnTo") != null)
                                 {
@@ -636,16 +636,16 @@ namespace GalveVia
                 // Builds the extra value fields ("Val" elements) and the return-address text for
                 // the current delivery method. An absent or unreadable addon file hides the whole
                 // special group.
-                IEnumerable<XElement> _terminals;
+                IEnumerable<XElement> specials;
                 int cntrSpecial = 1; // här lägger vi på en räknare för att se vilket tillvall vi ska visa
 
                 var doc = specialAddonsXml.Value();
-                _terminals = from s in doc.Root.Elements("Special") where s.Attribute("LevSatt").Value.Trim().Equals(lblLevSatt.Text.Trim()) select s;
+                specials = from s in doc.Root.Elements("Special") where s.Attribute("LevSatt").Value.Trim().Equals(lblLevSatt.Text.Trim()) select s;
 
                 Point nextLocation = lblTextAddonVal.Location;
                 Label nextLabel = null;
 
-                foreach (XElement z in _terminals)
+                foreach (XElement z in specials)
                 {
                     if (z.Element("ReceiverReturnTo") != null)
                     {
@@ -664,12 +664,12 @@ namespace GalveVia
 
                     if (z.Element("Val") != null)
                     {
-                        XElement Varde_Address = z.Element("Val").Element("Varde");
-                        string lbl = Varde_Address.Attribute("label").Value.ToString().Trim();
-                        string recShip = Varde_Address.Attribute("RecShip").Value.ToString().Trim();
-                        string txtChk = Varde_Address.Attribute("TxtChk").Value.ToString().Trim();
-                        string xml = Varde_Address.Attribute("XML").Value.ToString().Trim();
-                        string defdesc = Varde_Address.Value.ToString();
+                        XElement varde = z.Element("Val").Element("Varde");
+                        string lbl = varde.Attribute("label").Value.ToString().Trim();
+                        string recShip = varde.Attribute("RecShip").Value.ToString().Trim();
+                        string txtChk = varde.Attribute("TxtChk").Value.ToString().Trim();
+                        string xml = varde.Attribute("XML").Value.ToString().Trim();
+                        string defdesc = varde.Value.ToString();
 
                         if (nextLabel != null)
                         {
@@ -846,8 +846,8 @@ namespace GalveVia
                     var doc = specialAddonsXml.Value();
                     // This query matches against the trimmed label text, as Load and Shown did
                     // when they built the controls read below.
-                    var _terminals = from s in doc.Root.Elements("Special") where s.Attribute("LevSatt").Value.Trim().Equals(lblLevSatt.Text.Trim()) && s.Elements("Val").Count() > 0 select s;
-                    foreach (XElement z in _terminals)
+                    var specials = from s in doc.Root.Elements("Special") where s.Attribute("LevSatt").Value.Trim().Equals(lblLevSatt.Text.Trim()) && s.Elements("Val").Count() > 0 select s;
+                    foreach (XElement z in specials)
                     {
                         SpecialAddon addon = new SpecialAddon();
 
@@ -868,16 +868,16 @@ namespace GalveVia
                         // Finds the control created in frmCompSend_Shown by the same name rule
                         // (TxtChk + XML). Addons whose control is missing are left out of the
                         // list.
-                        var cntrlArtr_T_O_S = grpSpecial.Controls.Find(txtCheck + addon.Name, false);
-                        if (cntrlArtr_T_O_S.Length != 0)
+                        var addonControls = grpSpecial.Controls.Find(txtCheck + addon.Name, false);
+                        if (addonControls.Length != 0)
                         {
                             if (z.Element("Val").Element("Varde").Attribute("TxtChk").Value == "txt")
                             {
-                                addon.Value = cntrlArtr_T_O_S[0].Text;
+                                addon.Value = addonControls[0].Text;
                             }
                             else
                             {
-                                var cntchk = (CheckBox)cntrlArtr_T_O_S[0];
+                                var cntchk = (CheckBox)addonControls[0];
                                 string name = cntchk.Name;
                                 if (cntchk.Checked)
                                 {
@@ -911,13 +911,13 @@ namespace GalveVia
                 if (specialAddonsXml.IsNotEmpty())
                 {
                     var doc = specialAddonsXml.Value();
-                    var _terminals = from s in doc.Root.Elements("Special") where s.Attribute("LevSatt").Value.Trim().Equals(lblLevSatt.Text.Trim()) && s.Elements("ServiceAddon").Count() > 0 select s;
-                    foreach (XElement z in _terminals)
+                    var specials = from s in doc.Root.Elements("Special") where s.Attribute("LevSatt").Value.Trim().Equals(lblLevSatt.Text.Trim()) && s.Elements("ServiceAddon").Count() > 0 select s;
+                    foreach (XElement z in specials)
                     {
                         // Finds the "chkAdd"+trimmed code checkbox that Load created for the
                         // Special element. Addons whose checkbox is missing are left out.
-                        var cntrlAlwBtn = grpSpecial.Controls.Find("chkAdd" + z.Element("ServiceAddon").Value.Trim(), false);
-                        if (cntrlAlwBtn.Length != 0 && ((CheckBox)cntrlAlwBtn[0]).Checked)
+                        var addonCheckBoxes = grpSpecial.Controls.Find("chkAdd" + z.Element("ServiceAddon").Value.Trim(), false);
+                        if (addonCheckBoxes.Length != 0 && ((CheckBox)addonCheckBoxes[0]).Checked)
                         {
                             darValda.Add(z.Element("ServiceAddon").Value.Trim());
                         }
