@@ -281,7 +281,7 @@ namespace GalveVia
             {
                 // An empty nShift code also falls back to the Visma code, so the label is never
                 // blank when a Visma code exists.
-                lblLevSatt.Text = currentDoc.WayOfDeliveryUnifaun != "" ? currentDoc.WayOfDeliveryUnifaun : currentDoc.WayOfDeliveryVisma; ;
+                lblLevSatt.Text = currentDoc.WayOfDeliveryUnifaun != "" ? currentDoc.WayOfDeliveryUnifaun : currentDoc.WayOfDeliveryVisma;
             }
             else
             {
@@ -364,7 +364,7 @@ namespace GalveVia
                                 }
                                 if (z.Element("ServiceAddon") != null)
                                 {
-                                    string valde = z.Element("ServiceAddon").Value.ToString().Trim();
+                                    string valde = z.Element("ServiceAddon").Value.Trim();
                                     string labl = z.Element("ServiceAddon").Attribute("Description").Value;
 
                                     CheckBox chkBox = new CheckBox();
@@ -413,7 +413,7 @@ namespace GalveVia
                                     grpSpecial.Controls.Add(chkBox);
                                 }
 
-                            };
+                            }
 
                         }
                     }
@@ -665,11 +665,11 @@ namespace GalveVia
                     if (z.Element("Val") != null)
                     {
                         XElement varde = z.Element("Val").Element("Varde");
-                        string lbl = varde.Attribute("label").Value.ToString().Trim();
-                        string recShip = varde.Attribute("RecShip").Value.ToString().Trim();
-                        string txtChk = varde.Attribute("TxtChk").Value.ToString().Trim();
-                        string xml = varde.Attribute("XML").Value.ToString().Trim();
-                        string defdesc = varde.Value.ToString();
+                        string lbl = varde.Attribute("label").Value.Trim();
+                        string recShip = varde.Attribute("RecShip").Value.Trim();
+                        string txtChk = varde.Attribute("TxtChk").Value.Trim();
+                        string xml = varde.Attribute("XML").Value.Trim();
+                        string defdesc = varde.Value;
 
                         if (nextLabel != null)
                         {
@@ -878,7 +878,6 @@ namespace GalveVia
                             else
                             {
                                 var cntchk = (CheckBox)addonControls[0];
-                                string name = cntchk.Name;
                                 if (cntchk.Checked)
                                 {
                                     // Checkbox addons are sent as the strings "yes"/"no", and text
@@ -898,7 +897,7 @@ namespace GalveVia
             }
             catch (System.Exception myS1)
             {
-                MessageBox.Show(myS1.Message.ToString());
+                MessageBox.Show(myS1.Message);
                 // The error is shown and then rethrown, so no file is created after a failure
                 // while reading the addons.
                 throw;
