@@ -23,7 +23,7 @@ namespace GalveVia
         /// </summary>
         private VismaOrder _currentDoc;
         public List<KolliSetting> _myKolliSettings;
-        private bool errorStopLoad;
+        private bool closeWhenShown;
         private int timer;
         private string _ftgPath = string.Empty;
         private string _admPath = string.Empty;
@@ -75,7 +75,7 @@ namespace GalveVia
             {
                 // In list mode each document is fetched and sent without user input, and Shown
                 // then closes the form, whatever the outcome.
-                errorStopLoad = true;
+                closeWhenShown = true;
                 foreach (var doc in _documents)
                 {
                     // The send reads _currentDoc, so it runs only after this document was fetched
@@ -103,7 +103,7 @@ namespace GalveVia
         private void frmQuickSend_Shown(object sender, EventArgs e)
         {
             // Shown fires after Load has handled every document.
-            if (errorStopLoad)
+            if (closeWhenShown)
             {
                 this.Close();
             }
@@ -290,21 +290,21 @@ namespace GalveVia
             var p25services = services.Where(p => p.UniCode == "P25");
             if (p25services.Any())
             {
-                P25 p25indox = new P25();
-                p25indox.ShowDialog();
+                P25 frmP25 = new P25();
+                frmP25.ShowDialog();
             }
 
 
             // Set To Virtual Printer if the delivery companies exists.
-            var service = services.Where(n => n.VismaCode == currentDoc.WayOfDeliveryVisma);
+            var matchingServices = services.Where(n => n.VismaCode == currentDoc.WayOfDeliveryVisma);
 
             // The first service whose Visma code matches sets the carrier code and printer; with
             // no match both keep their fetched values.
-            if ((service != null && service.Count() != 0))
+            if ((matchingServices != null && matchingServices.Count() != 0))
             {
-                var services2 = service.First();
-                currentDoc.WayOfDeliveryUnifaun = services2.UniCode;
-                currentDoc.Printer = services2.SkrivarId;
+                var matchingService = matchingServices.First();
+                currentDoc.WayOfDeliveryUnifaun = matchingService.UniCode;
+                currentDoc.Printer = matchingService.SkrivarId;
             }
 
             if (currentDoc.WayOfDeliveryUnifaun != null)
