@@ -75,13 +75,11 @@ namespace GalveVia
                 DateTime orderDate = dtpOrderdate.Value;
                 bool delivered = chkDelivered.Checked;
                 bool notDelivered = chkNotDelivered.Checked;
-                ErrorClass errClass = new ErrorClass();
                 // visma connect
                 ErrorClass connResult = VismaConnectManager.ConnectToSpcs(_ftgpath, _admPath);
                 if (connResult.ErrorCode != 0)
                 {
                     MessageBox.Show("Fel uppstod vid uppkoppling mot Visma. Fel: " + connResult.ErrorText);
-                    errClass.ErrorCode = 1;
                     return;
                 }
 
@@ -91,7 +89,6 @@ namespace GalveVia
                 if (result.ErrorCode != 0)
                 {
                     MessageBox.Show("Fel vid hämtning av dokument. Fel: " + result.ErrorText);
-                    errClass.ErrorCode = 1;
                 }
                 
                 // The result's ReturnValue must be a List<VismaOrder> for this cast to succeed.
