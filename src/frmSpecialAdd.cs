@@ -56,8 +56,8 @@ namespace GalveVia
                         returnAdress2.Value = txtRetunToAddress2.Text.Trim();
                         var returnZip = new System.Xml.Linq.XElement("ZipCode");
                         returnZip.Value = txtRetunToZipCode.Text.Trim();
-                        var RetundCity = new System.Xml.Linq.XElement("City");
-                        RetundCity.Value = txtRetunToCity.Text.Trim();
+                        var returnCity = new System.Xml.Linq.XElement("City");
+                        returnCity.Value = txtRetunToCity.Text.Trim();
                         var returnCountry = new System.Xml.Linq.XElement("Country");
                         returnCountry.Value = txtRetunToCountry.Text.Trim();
                         var returnTel = new System.Xml.Linq.XElement("Phone");
@@ -73,7 +73,7 @@ namespace GalveVia
                         returnTo.Add(returnAdress1);
                         returnTo.Add(returnAdress2);
                         returnTo.Add(returnZip);
-                        returnTo.Add(RetundCity);
+                        returnTo.Add(returnCity);
                         returnTo.Add(returnCountry);
                         returnTo.Add(returnTel);
                         returnTo.Add(returnEmail);
