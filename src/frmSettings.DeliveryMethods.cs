@@ -249,53 +249,53 @@ namespace GalveVia
             // The service list is saved before the ini file. If the ini write fails, the services
             // are already stored and the flags report them as saved.
             SaveMyServices();
-            var appDir = AppFilesUtils.SharedOrLocalGalveViaIniFileManager();
-            if (!Directory.Exists(Path.GetDirectoryName(appDir.filePath)))
+            var sharedManager = AppFilesUtils.SharedOrLocalGalveViaIniFileManager();
+            if (!Directory.Exists(Path.GetDirectoryName(sharedManager.filePath)))
             {
-                Directory.CreateDirectory(Path.GetDirectoryName(appDir.filePath));
+                Directory.CreateDirectory(Path.GetDirectoryName(sharedManager.filePath));
             }
 
             // Each radio group writes one value under NOTENUMBERS: T1, T2, T3, M (mobile) or NU
             // (not used). If no button in a group is checked, that key keeps its previous value.
             if (rdbSms1.Checked)
             {
-                appDir.Write("NOTENUMBERS", "SMS", "T1");
+                sharedManager.Write("NOTENUMBERS", "SMS", "T1");
             }
             if (rdbSms2.Checked)
             {
-                appDir.Write("NOTENUMBERS", "SMS", "T2");
+                sharedManager.Write("NOTENUMBERS", "SMS", "T2");
             }
             if (rdbSms3.Checked)
             {
-                appDir.Write("NOTENUMBERS", "SMS", "T3");
+                sharedManager.Write("NOTENUMBERS", "SMS", "T3");
             }
             if (rdbSmsMobil.Checked)
             {
-                appDir.Write("NOTENUMBERS", "SMS", "M");
+                sharedManager.Write("NOTENUMBERS", "SMS", "M");
             }
             if (rdbSMSNotUsed.Checked)
             {
-                appDir.Write("NOTENUMBERS", "SMS", "NU");
+                sharedManager.Write("NOTENUMBERS", "SMS", "NU");
             }
             if (rbtnTel1.Checked)
             {
-                appDir.Write("NOTENUMBERS", "TEL", "T1");
+                sharedManager.Write("NOTENUMBERS", "TEL", "T1");
             }
             if (rbtnTel2.Checked)
             {
-                appDir.Write("NOTENUMBERS", "TEL", "T2");
+                sharedManager.Write("NOTENUMBERS", "TEL", "T2");
             }
             if (rbtnTel3.Checked)
             {
-                appDir.Write("NOTENUMBERS", "TEL", "T3");
+                sharedManager.Write("NOTENUMBERS", "TEL", "T3");
             }
             if (rdbTelMobil.Checked)
             {
-                appDir.Write("NOTENUMBERS", "TEL", "M");
+                sharedManager.Write("NOTENUMBERS", "TEL", "M");
             }
             if (rdbTelNotUsed.Checked)
             {
-                appDir.Write("NOTENUMBERS", "TEL", "NU");
+                sharedManager.Write("NOTENUMBERS", "TEL", "NU");
             }
 
             MessageBox.Show("Inställningarna sparades");
@@ -490,11 +490,11 @@ namespace GalveVia
             {
                 // Removes the first list entry with the selected row's Visma code. The row itself
                 // is then removed even if no list entry matched.
-                var visaKod = dataGridViewMyLevSatt.SelectedRows[0].Cells[0].Value.ToString();
+                var vismaCode = dataGridViewMyLevSatt.SelectedRows[0].Cells[0].Value.ToString();
                 var ix = 0;
                 foreach (var item in _myServiceList)
                 {
-                    if (item.VismaCode == visaKod)
+                    if (item.VismaCode == vismaCode)
                     {
                         _myServiceList.RemoveAt(ix);
                         break;

@@ -46,8 +46,8 @@ namespace GalveVia
         {
           GalveVia.Enteties.KSetting kSetting = new GalveVia.Enteties.KSetting();
           System.Windows.Forms.CheckBox checkBox = (System.Windows.Forms.CheckBox)control;
-          string text = checkBox.Name;
-          switch (text)
+          string controlName = checkBox.Name;
+          switch (controlName)
           {
             case "chkUnifaunPreNote":
               // When updating, only the first entry with this code changes, because of the break.
@@ -908,33 +908,33 @@ namespace GalveVia
         // here.
         if (control2.GetType() == typeof(System.Windows.Forms.TextBox) || control2.GetType() == typeof(System.Windows.Forms.ComboBox) || control2.GetType() == typeof(System.Windows.Forms.GroupBox))
         {
-          string text = "";
+          string controlName = "";
           // The unused two of textBox, comboBox and groupBox stay as fresh placeholder instances.
           // Each case must read only the control that matches its own name.
           System.Windows.Forms.TextBox textBox = new System.Windows.Forms.TextBox();
           if (control2.GetType() == typeof(System.Windows.Forms.TextBox))
           {
             textBox = (System.Windows.Forms.TextBox)control2;
-            text = textBox.Name;
+            controlName = textBox.Name;
           }
           System.Windows.Forms.ComboBox comboBox = new System.Windows.Forms.ComboBox();
           if (control2.GetType() == typeof(System.Windows.Forms.ComboBox))
           {
             comboBox = (System.Windows.Forms.ComboBox)control2;
-            text = comboBox.Name;
+            controlName = comboBox.Name;
           }
           System.Windows.Forms.GroupBox groupBox = new System.Windows.Forms.GroupBox();
           if (control2.GetType() == typeof(System.Windows.Forms.GroupBox))
           {
             groupBox = (System.Windows.Forms.GroupBox)control2;
-            text = groupBox.Name;
+            controlName = groupBox.Name;
           }
 
           // An empty name means the control's type matched but it carries no name. Such controls
           // are skipped.
-          if (text != "")
+          if (controlName != "")
           {
-            switch (text)
+            switch (controlName)
             {
               // Every control inside grbHaemtStaelle must be a RadioButton, since the foreach
               // casts each one and throws InvalidCastException otherwise. The TabIndex of the
