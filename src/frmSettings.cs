@@ -620,7 +620,7 @@ namespace GalveVia
                 MessageBox.Show("Markera den rad du vill radera.");
                 return;
             }
-            DataGridViewRow row = (DataGridViewRow)dataGridViewSender.SelectedRows[0];
+            DataGridViewRow row = dataGridViewSender.SelectedRows[0];
 
             // Only Yes deletes; No and Cancel both keep the row. The removal is saved only by the
             // save button.
