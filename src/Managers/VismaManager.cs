@@ -1430,7 +1430,7 @@ namespace GalveVia.Managers
                 return rc;
             }
             string keyValue = customerNo.TrimEnd();
-            adkError = Api.AdkSetStr(iHandle, 0, ref keyValue);
+            adkError = Api.AdkSetStr(iHandle, (int)FieldCodes.CodeCustomer.eCodeCustomerNumber, ref keyValue);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -1447,7 +1447,7 @@ namespace GalveVia.Managers
                 return rc;
             }
             string dispatcherCustno = new string(' ', 16);
-            adkError = Api.AdkGetStr(iHandle, 0, ref dispatcherCustno, 16);
+            adkError = Api.AdkGetStr(iHandle, (int)FieldCodes.CodeCustomer.eCodeCustomerNumber, ref dispatcherCustno, 16);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -1465,9 +1465,7 @@ namespace GalveVia.Managers
 
             //Hämta Telefon1
             string cBillTel1 = new string(' ', 20);
-            // The customer fields are addressed by numeric field index. The error texts name the
-            // field each index is read as.
-            adkError = Api.AdkGetStr(iHandle, 9, ref cBillTel1, 20);
+            adkError = Api.AdkGetStr(iHandle, (int)FieldCodes.CodeCustomer.eCodePhone, ref cBillTel1, 20);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -1478,7 +1476,7 @@ namespace GalveVia.Managers
             custRegInfo.BillTel1 = cBillTel1.TrimEnd();
             //Hämta Telefon2
             string cBillTel2 = new string(' ', 20);
-            adkError = Api.AdkGetStr(iHandle, 10, ref cBillTel2, 20);
+            adkError = Api.AdkGetStr(iHandle, (int)FieldCodes.CodeCustomer.eCodePhone2, ref cBillTel2, 20);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -1489,7 +1487,7 @@ namespace GalveVia.Managers
             custRegInfo.BillTel2 = cBillTel2.TrimEnd();
             //Hämta Telefon3
             string cBillTel3 = new string(' ', 20);
-            adkError = Api.AdkGetStr(iHandle, 74, ref cBillTel3, 20);
+            adkError = Api.AdkGetStr(iHandle, (int)FieldCodes.CodeCustomer.eCodePhone3, ref cBillTel3, 20);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -1501,7 +1499,7 @@ namespace GalveVia.Managers
 
             // Mobiltelefon
             string cMobile = new string(' ', 20);
-            adkError = Api.AdkGetStr(iHandle, 88, ref cMobile, 20);
+            adkError = Api.AdkGetStr(iHandle, (int)FieldCodes.CodeCustomer.eCodeMobilePhone, ref cMobile, 20);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -1513,7 +1511,7 @@ namespace GalveVia.Managers
 
             // Fax
             string cBillFax = new string(' ', 20);
-            adkError = Api.AdkGetStr(iHandle, 11, ref cBillFax, 20);
+            adkError = Api.AdkGetStr(iHandle, (int)FieldCodes.CodeCustomer.eCodeFax, ref cBillFax, 20);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -1525,7 +1523,7 @@ namespace GalveVia.Managers
 
             //Hämta Emailadress
             string tempEmail = new string(' ', 70);
-            adkError = Api.AdkGetStr(iHandle, 62, ref tempEmail, 70);
+            adkError = Api.AdkGetStr(iHandle, (int)FieldCodes.CodeCustomer.eCodeEMail, ref tempEmail, 70);
 
             if (adkError.lRc != 0)
             {
@@ -1537,7 +1535,7 @@ namespace GalveVia.Managers
             custRegInfo.Email = tempEmail.TrimEnd();
             //Hämta cRem2
             string cRem2 = new string(' ', 60);
-            adkError = Api.AdkGetStr(iHandle, 47, ref cRem2, 60);
+            adkError = Api.AdkGetStr(iHandle, (int)FieldCodes.CodeCustomer.eCodeRemark2, ref cRem2, 60);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;

@@ -124,7 +124,7 @@ namespace GalveVia.Systems.VismaAdministration.Model.Adk
     public static class FieldCodes
     {
         /// <summary>Customer register. VismaManager.GetCustomerInfoByCustomerNo reads fields 0, 9, 10, 11,
-        /// 47, 62, 74 and 88 by number; the names below agree with it.</summary>
+        /// 47, 62, 74 and 88 by these names.</summary>
         public enum CodeCustomer
         {
             eCodeCustomerNumber = 0, eCodeCustomerName = 1, eCodeShortName = 2,
