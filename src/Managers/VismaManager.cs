@@ -756,11 +756,11 @@ namespace GalveVia.Managers
                 adkError = Api.AdkGetStr(iHandle, (int)Api.EContact.eContactName, ref tempName, 50);
 
 
-                string LtempCustNo = new string(' ', 16);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EContact.eContactCustno, ref LtempCustNo, 16);
+                string contactCustNo = new string(' ', 16);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EContact.eContactCustno, ref contactCustNo, 16);
                 // Both sides are 16-character padded values. When the cursor reaches another
                 // customer's contacts, the search stops.
-                if (customerNo == LtempCustNo)
+                if (customerNo == contactCustNo)
                 {
                     if (contactName == tempName)
                     {
@@ -772,9 +772,9 @@ namespace GalveVia.Managers
                         adkError = Api.AdkGetStr(iHandle, (int)Api.EContact.eContactTelefon2, ref Telephone2, 20);
                         contact.Telephone2 = Telephone2;
 
-                        string Telephone3 = new string(' ', 20);
-                        adkError = Api.AdkGetStr(iHandle, (int)Api.EContact.eContactMobiltelefon, ref Telephone3, 20);
-                        contact.Mobilnbr = Telephone3;
+                        string MobilePhone = new string(' ', 20);
+                        adkError = Api.AdkGetStr(iHandle, (int)Api.EContact.eContactMobiltelefon, ref MobilePhone, 20);
+                        contact.Mobilnbr = MobilePhone;
 
                         string EmailAdress = new string(' ', 70);
                         adkError = Api.AdkGetStr(iHandle, (int)Api.EContact.eContactEpost, ref EmailAdress, 70);
@@ -826,8 +826,8 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            string temp = new string(' ', 7);
-            adkError = Api.AdkGetStr(iHandle, 0, ref temp, 7);
+            string foundDispatcher = new string(' ', 7);
+            adkError = Api.AdkGetStr(iHandle, 0, ref foundDispatcher, 7);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -837,7 +837,7 @@ namespace GalveVia.Managers
             }
             // The read-back value is a 7-character padded buffer; its padding is trimmed before it
             // is compared to the caller's trimmed code.
-            if (temp.TrimEnd() != dispatcher)
+            if (foundDispatcher.TrimEnd() != dispatcher)
             {
                 rc.ErrorCode = 1;
                 rc.ErrorText = "Speditör " + dispatcher + " hittades ej i Visma.";
@@ -1446,8 +1446,8 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            string dispatcherCustno = new string(' ', 16);
-            adkError = Api.AdkGetStr(iHandle, (int)FieldCodes.CodeCustomer.eCodeCustomerNumber, ref dispatcherCustno, 16);
+            string foundCustomerNo = new string(' ', 16);
+            adkError = Api.AdkGetStr(iHandle, (int)FieldCodes.CodeCustomer.eCodeCustomerNumber, ref foundCustomerNo, 16);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -1455,7 +1455,7 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            if (dispatcherCustno.TrimEnd() != customerNo.TrimEnd())
+            if (foundCustomerNo.TrimEnd() != customerNo.TrimEnd())
             {
                 rc.ErrorCode = 1;
                 rc.ErrorText = "Kund " + customerNo.TrimEnd() + " hittades ej i Visma.";
@@ -1579,8 +1579,8 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            string temp = new string(' ', 16);
-            adkError = Api.AdkGetStr(iHandle, 0, ref temp, 16);
+            string foundArtNo = new string(' ', 16);
+            adkError = Api.AdkGetStr(iHandle, 0, ref foundArtNo, 16);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 0;
@@ -1590,7 +1590,7 @@ namespace GalveVia.Managers
             }
             // AdkFind may land on a nearby article. A different article number means "not found",
             // which gives weight 0.
-            if (temp.TrimEnd() != inArtNo.TrimEnd())
+            if (foundArtNo.TrimEnd() != inArtNo.TrimEnd())
             {
                 rc.ErrorCode = 0;
                 rc.ReturnValue = d_Weight;
@@ -2007,16 +2007,16 @@ namespace GalveVia.Managers
 
             //Edit dispartment
 
-            string tempCustRef = new string(' ', 8);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderAvdelning, ref tempCustRef, 8);
+            string department = new string(' ', 8);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderAvdelning, ref department, 8);
             if (adkError.lRc != 0)
             {
                 adkError = Api.AdkDeleteStruct(iHandle);
                 VismaConnectManager.CloseVismaConnection();
                 return false;
             }
-            tempCustRef = tempCustRef.TrimEnd();
-            adkError = Api.AdkSetStr(iHandle, (int)Api.EOrder.eOrderAvdelning, ref tempCustRef);
+            department = department.TrimEnd();
+            adkError = Api.AdkSetStr(iHandle, (int)Api.EOrder.eOrderAvdelning, ref department);
             if (adkError.lRc != 0)
             {
                 adkError = Api.AdkDeleteStruct(iHandle);
