@@ -1909,7 +1909,6 @@ namespace GalveVia.Managers
         {
 
             ErrorClass rc = new ErrorClass();
-            ErrorClass EC = new ErrorClass();
 
             rc = VismaConnectManager.ConnectToSpcs(inFtgpath, inAdmPath);
             if (rc.ErrorCode != 0)
