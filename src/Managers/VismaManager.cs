@@ -293,8 +293,8 @@ namespace GalveVia.Managers
             Api.AdkLongToDate(iLongOrderDate1, ref sDate1, 11);
             orderInfo.DeliveryDate = Convert.ToDateTime(sDate1);
             //Get Customer number
-            string temp2 = new string(' ', 16);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderOrderAvKundNr, ref temp2, 16);
+            string customerNo = new string(' ', 16);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderOrderAvKundNr, ref customerNo, 16);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -302,10 +302,10 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.CustomerNo = temp2.TrimEnd();
+            orderInfo.CustomerNo = customerNo.TrimEnd();
             //Get Customer Name
-            string temp3 = new string(' ', 50);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderNamn, ref temp3, 50);
+            string customerName = new string(' ', 50);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderNamn, ref customerName, 50);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -313,13 +313,13 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.CustomerName = temp3.TrimEnd();
+            orderInfo.CustomerName = customerName.TrimEnd();
 
             //Get freetext1
-            string temp11 = new string(' ', 50);
+            string freeText1 = new string(' ', 50);
             // The buffer holds 50 characters but 60 is passed as the length. The same applies to
             // the other two free texts.
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderFritext3, ref temp11, 60);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderFritext3, ref freeText1, 60);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -327,11 +327,11 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.freeText1 = temp11.TrimEnd();
+            orderInfo.freeText1 = freeText1.TrimEnd();
 
             //Get freetext2
-            string temp12 = new string(' ', 50);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderFritext4, ref temp12, 60);
+            string freeText2 = new string(' ', 50);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderFritext4, ref freeText2, 60);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -339,11 +339,11 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.freeText2 = temp12.TrimEnd();
+            orderInfo.freeText2 = freeText2.TrimEnd();
 
             //Get freetext3
-            string temp13 = new string(' ', 50);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderFritext5, ref temp13, 60);
+            string freeText3 = new string(' ', 50);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderFritext5, ref freeText3, 60);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -351,11 +351,11 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.freeText3 = temp13.TrimEnd();
+            orderInfo.freeText3 = freeText3.TrimEnd();
 
             //Get Billing Adress1 
-            string temp4 = new string(' ', 35);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderAdress1, ref temp4, 35);
+            string billingAdress1 = new string(' ', 35);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderAdress1, ref billingAdress1, 35);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -363,10 +363,10 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.BillingAdress1 = temp4.TrimEnd();
+            orderInfo.BillingAdress1 = billingAdress1.TrimEnd();
             //Get Billing Adress2 
-            string temp5 = new string(' ', 35);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderAdress2, ref temp5, 35);
+            string billingAdress2 = new string(' ', 35);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderAdress2, ref billingAdress2, 35);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -374,10 +374,10 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.BillingAdress2 = temp5.TrimEnd();
+            orderInfo.BillingAdress2 = billingAdress2.TrimEnd();
             //Get BillingZiPCode
-            string temp6 = new string(' ', 12);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderPostnr, ref temp6, 12);
+            string billingZipCode = new string(' ', 12);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderPostnr, ref billingZipCode, 12);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -385,10 +385,10 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.BillingZipCode = temp6.TrimEnd();
+            orderInfo.BillingZipCode = billingZipCode.TrimEnd();
             //Get BillingCity
-            string temp7 = new string(' ', 24);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderOrt, ref temp7, 24);
+            string billingCity = new string(' ', 24);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderOrt, ref billingCity, 24);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -396,10 +396,10 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.BillingCity = temp7.TrimEnd();
+            orderInfo.BillingCity = billingCity.TrimEnd();
             //Get BillingCountryCode
-            string temp8 = new string(' ', 4);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLandkod, ref temp8, 4);
+            string billingCountryCode = new string(' ', 4);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLandkod, ref billingCountryCode, 4);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -409,14 +409,14 @@ namespace GalveVia.Managers
             }
             // An empty country code on the document is stored as "SE", so downstream code always
             // gets a code.
-            if (temp8.TrimEnd() == "") orderInfo.BillingCountryCode = "SE";
+            if (billingCountryCode.TrimEnd() == "") orderInfo.BillingCountryCode = "SE";
             else
             {
-                orderInfo.BillingCountryCode = temp8.TrimEnd();
+                orderInfo.BillingCountryCode = billingCountryCode.TrimEnd();
             }
             //Get DeliveryName 
-            string temp17 = new string(' ', 50);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevNamn, ref temp17, 50);
+            string deliveryName = new string(' ', 50);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevNamn, ref deliveryName, 50);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -424,10 +424,10 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.DeliveryName = temp17.TrimEnd();
+            orderInfo.DeliveryName = deliveryName.TrimEnd();
             //Get DeliveryAdress1 
-            string temp18 = new string(' ', 35);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevAdress1, ref temp18, 35);
+            string deliveryAdress1 = new string(' ', 35);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevAdress1, ref deliveryAdress1, 35);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -435,10 +435,10 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.DeliveryAdress1 = temp18.TrimEnd();
+            orderInfo.DeliveryAdress1 = deliveryAdress1.TrimEnd();
             //Get DeliveryAdress2 
-            string temp19 = new string(' ', 35);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevAdress2, ref temp19, 35);
+            string deliveryAdress2 = new string(' ', 35);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevAdress2, ref deliveryAdress2, 35);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -446,10 +446,10 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.DeliveryAdress2 = temp19.TrimEnd();
+            orderInfo.DeliveryAdress2 = deliveryAdress2.TrimEnd();
             //Get DeliveryZiPCode
-            string temp20 = new string(' ', 12);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevPostNr, ref temp20, 12);
+            string deliveryZipCode = new string(' ', 12);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevPostNr, ref deliveryZipCode, 12);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -457,10 +457,10 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.DeliveryZipCode = temp20.TrimEnd();
+            orderInfo.DeliveryZipCode = deliveryZipCode.TrimEnd();
             //Get DeliveryCity
-            string temp21 = new string(' ', 24);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevOrt, ref temp21, 24);
+            string deliveryCity = new string(' ', 24);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevOrt, ref deliveryCity, 24);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -468,10 +468,10 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.DeliveryCity = temp21.TrimEnd();
+            orderInfo.DeliveryCity = deliveryCity.TrimEnd();
             //Get DeliveryEan
-            string temp24 = new string(' ', 20);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderGlnEan, ref temp24, 20);
+            string deliveryEan = new string(' ', 20);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderGlnEan, ref deliveryEan, 20);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -479,15 +479,15 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.DeliveryEan = temp24.TrimEnd();
+            orderInfo.DeliveryEan = deliveryEan.TrimEnd();
             //Get Contact
-            string temp9 = new string(' ', 50);
+            string contact = new string(' ', 50);
             // The contact name is kept with its trailing padding. That padded value, together with
-            // the padded customer number in temp2, is passed to the contact lookup, which compares
+            // the padded customer number in customerNo, is passed to the contact lookup, which compares
             // against equally padded reads.
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderKontakt, ref temp9, 50);
-            orderInfo.Contact = temp9;
-            var retVal = GetContactFromRegByCustnoAndContactname(temp2, temp9);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderKontakt, ref contact, 50);
+            orderInfo.Contact = contact;
+            var retVal = GetContactFromRegByCustnoAndContactname(customerNo, contact);
             // A failure in the contact lookup aborts the whole read, but "no matching contact"
             // does not. It returns ErrorCode 0 with an empty Option.
             if (retVal.ErrorCode != 0)
@@ -507,8 +507,8 @@ namespace GalveVia.Managers
             }
 
             //Get Countrycode            
-            string temp10 = new string(' ', 4);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevLandkod, ref temp10, 4);
+            string deliveryCountryCode = new string(' ', 4);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevLandkod, ref deliveryCountryCode, 4);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -517,10 +517,10 @@ namespace GalveVia.Managers
                 return rc;
             }
             // As for billing, an empty delivery country code defaults to "SE".
-            if (temp10.TrimEnd() == "") orderInfo.DeliveryCountryCode = "SE";
+            if (deliveryCountryCode.TrimEnd() == "") orderInfo.DeliveryCountryCode = "SE";
             else
             {
-                orderInfo.DeliveryCountryCode = temp10.TrimEnd();
+                orderInfo.DeliveryCountryCode = deliveryCountryCode.TrimEnd();
             }
 
             //Get PaymentCode Customer cardfile
@@ -560,8 +560,8 @@ namespace GalveVia.Managers
                 orderInfo.CustomerRemark2 = "";
             }
             //Get PaymentCode
-            string temp14 = new string(' ', 8);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderBetvillkor, ref temp14, 8);
+            string paymentTermsCode = new string(' ', 8);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderBetvillkor, ref paymentTermsCode, 8);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -569,10 +569,10 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.PaymentTermsCode = temp14.TrimEnd();
+            orderInfo.PaymentTermsCode = paymentTermsCode.TrimEnd();
             //Get DeliveryCode
-            string temp15 = new string(' ', 8);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevsatt, ref temp15, 8);
+            string deliveryTermsCode = new string(' ', 8);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevsatt, ref deliveryTermsCode, 8);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -580,10 +580,10 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.DeliveryTermsCode = temp15.TrimEnd();
+            orderInfo.DeliveryTermsCode = deliveryTermsCode.TrimEnd();
             //Get WayOfDelivery
-            string temp16 = new string(' ', 8);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevsattofA, ref temp16, 8);
+            string wayOfDelivery = new string(' ', 8);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevsattofA, ref wayOfDelivery, 8);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -591,10 +591,10 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.WayOfDeliveryVisma = temp16.TrimEnd();
+            orderInfo.WayOfDeliveryVisma = wayOfDelivery.TrimEnd();
             //Get Dispatcher
-            string temp22 = new string(' ', 7);
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderSpeditor, ref temp22, 7);
+            string dispatcher = new string(' ', 7);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderSpeditor, ref dispatcher, 7);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -602,13 +602,13 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.Dispatcher = temp22.TrimEnd();
+            orderInfo.Dispatcher = dispatcher.TrimEnd();
 
             //Get YourOrderNumber
-            string temp23 = new string(' ', 25);
+            string yourOrderNumber = new string(' ', 25);
             // The buffer is 25 characters but 24 is passed. The value is stored untrimmed, unlike
             // most other fields.
-            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderErtOrdernr, ref temp23, 24);
+            adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderErtOrdernr, ref yourOrderNumber, 24);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -616,7 +616,7 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.YourOrderNumber = temp23;
+            orderInfo.YourOrderNumber = yourOrderNumber;
             //Hämta antalet rader 
             double iRows = 0.0;
             adkError = Api.AdkGetDouble(iHandle, (int)Api.EOrder.eOrderNrader, ref iRows);
@@ -1029,8 +1029,8 @@ namespace GalveVia.Managers
 
 
                 //Hämta leveranssätt               
-                string temp15 = new string(' ', 8);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevsattofA, ref temp15, 8);
+                string wayOfDelivery = new string(' ', 8);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevsattofA, ref wayOfDelivery, 8);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1040,10 +1040,10 @@ namespace GalveVia.Managers
                 }
 
                 //Check parameter against record value
-                if (temp15.Equals(deliveryWay))
+                if (wayOfDelivery.Equals(deliveryWay))
                 {
                     //Match found
-                    orderInfo.WayOfDeliveryVisma = temp15.TrimEnd();
+                    orderInfo.WayOfDeliveryVisma = wayOfDelivery.TrimEnd();
                 }
                 else
                 {
@@ -1058,8 +1058,8 @@ namespace GalveVia.Managers
                 Api.AdkLongToDate(iLongOrderDate1, ref sDate1, 11);
                 orderInfo.DeliveryDate = Convert.ToDateTime(sDate1);
                 // Get Customer number
-                string temp2 = new string(' ', 16);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderOrderAvKundNr, ref temp2, 16);
+                string customerNo = new string(' ', 16);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderOrderAvKundNr, ref customerNo, 16);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1067,10 +1067,10 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.CustomerNo = temp2.TrimEnd();
+                orderInfo.CustomerNo = customerNo.TrimEnd();
                 //Get Customer Name
-                string temp3 = new string(' ', 50);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderNamn, ref temp3, 50);
+                string customerName = new string(' ', 50);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderNamn, ref customerName, 50);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1078,11 +1078,11 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.CustomerName = temp3.TrimEnd();
+                orderInfo.CustomerName = customerName.TrimEnd();
 
                 //Get freetext1
-                string temp11 = new string(' ', 50);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderFritext3, ref temp11, 60);
+                string freeText1 = new string(' ', 50);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderFritext3, ref freeText1, 60);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1090,11 +1090,11 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.freeText1 = temp11.TrimEnd();
+                orderInfo.freeText1 = freeText1.TrimEnd();
 
                 //Get freetext2
-                string temp12 = new string(' ', 50);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderFritext4, ref temp12, 60);
+                string freeText2 = new string(' ', 50);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderFritext4, ref freeText2, 60);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1102,11 +1102,11 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.freeText2 = temp12.TrimEnd();
+                orderInfo.freeText2 = freeText2.TrimEnd();
 
                 //Get freetext3
-                string temp13 = new string(' ', 50);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderFritext5, ref temp13, 60);
+                string freeText3 = new string(' ', 50);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderFritext5, ref freeText3, 60);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1114,11 +1114,11 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.freeText3 = temp13.TrimEnd();
+                orderInfo.freeText3 = freeText3.TrimEnd();
 
                 //Get Billing Adress1 
-                string temp4 = new string(' ', 35);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderAdress1, ref temp4, 35);
+                string billingAdress1 = new string(' ', 35);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderAdress1, ref billingAdress1, 35);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1126,10 +1126,10 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.BillingAdress1 = temp4.TrimEnd();
+                orderInfo.BillingAdress1 = billingAdress1.TrimEnd();
                 //Get Billing Adress2 
-                string temp5 = new string(' ', 35);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderAdress2, ref temp5, 35);
+                string billingAdress2 = new string(' ', 35);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderAdress2, ref billingAdress2, 35);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1137,10 +1137,10 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.BillingAdress2 = temp5.TrimEnd();
+                orderInfo.BillingAdress2 = billingAdress2.TrimEnd();
                 //Get BillingZiPCode
-                string temp6 = new string(' ', 12);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderPostnr, ref temp6, 12);
+                string billingZipCode = new string(' ', 12);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderPostnr, ref billingZipCode, 12);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1148,10 +1148,10 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.BillingZipCode = temp6.TrimEnd();
+                orderInfo.BillingZipCode = billingZipCode.TrimEnd();
                 //Get BillingCity
-                string temp7 = new string(' ', 24);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderOrt, ref temp7, 24);
+                string billingCity = new string(' ', 24);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderOrt, ref billingCity, 24);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1159,10 +1159,10 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.BillingCity = temp7.TrimEnd();
+                orderInfo.BillingCity = billingCity.TrimEnd();
                 //Get BillingCountryCode
-                string temp8 = new string(' ', 4);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLandkod, ref temp8, 4);
+                string billingCountryCode = new string(' ', 4);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLandkod, ref billingCountryCode, 4);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1170,14 +1170,14 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                if (temp8.TrimEnd() == "") orderInfo.BillingCountryCode = "SE";
+                if (billingCountryCode.TrimEnd() == "") orderInfo.BillingCountryCode = "SE";
                 else
                 {
-                    orderInfo.BillingCountryCode = temp8.TrimEnd();
+                    orderInfo.BillingCountryCode = billingCountryCode.TrimEnd();
                 }
                 //Get DeliveryName 
-                string temp17 = new string(' ', 50);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevNamn, ref temp17, 50);
+                string deliveryName = new string(' ', 50);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevNamn, ref deliveryName, 50);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1185,10 +1185,10 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.DeliveryName = temp17.TrimEnd();
+                orderInfo.DeliveryName = deliveryName.TrimEnd();
                 //Get DeliveryAdress1 
-                string temp18 = new string(' ', 35);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevAdress1, ref temp18, 35);
+                string deliveryAdress1 = new string(' ', 35);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevAdress1, ref deliveryAdress1, 35);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1196,10 +1196,10 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.DeliveryAdress1 = temp18.TrimEnd();
+                orderInfo.DeliveryAdress1 = deliveryAdress1.TrimEnd();
                 //Get DeliveryAdress2 
-                string temp19 = new string(' ', 35);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevAdress2, ref temp19, 35);
+                string deliveryAdress2 = new string(' ', 35);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevAdress2, ref deliveryAdress2, 35);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1207,10 +1207,10 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.DeliveryAdress2 = temp19.TrimEnd();
+                orderInfo.DeliveryAdress2 = deliveryAdress2.TrimEnd();
                 //Get DeliveryZiPCode
-                string temp20 = new string(' ', 12);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevPostNr, ref temp20, 12);
+                string deliveryZipCode = new string(' ', 12);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevPostNr, ref deliveryZipCode, 12);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1218,10 +1218,10 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.DeliveryZipCode = temp20.TrimEnd();
+                orderInfo.DeliveryZipCode = deliveryZipCode.TrimEnd();
                 //Get DeliveryCity
-                string temp21 = new string(' ', 24);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevOrt, ref temp21, 24);
+                string deliveryCity = new string(' ', 24);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevOrt, ref deliveryCity, 24);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1229,16 +1229,16 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.DeliveryCity = temp21.TrimEnd();
+                orderInfo.DeliveryCity = deliveryCity.TrimEnd();
                 //Get Contact
-                string temp9 = new string(' ', 50);
+                string contact = new string(' ', 50);
                 // As in the single-document read, the contact name is kept untrimmed. No contact
                 // lookup is done in the list read.
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderKontakt, ref temp9, 50);
-                orderInfo.Contact = temp9;
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderKontakt, ref contact, 50);
+                orderInfo.Contact = contact;
                 // Get Countrycode            
-                string temp10 = new string(' ', 4);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevLandkod, ref temp10, 4);
+                string deliveryCountryCode = new string(' ', 4);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevLandkod, ref deliveryCountryCode, 4);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1246,10 +1246,10 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                if (temp10.TrimEnd() == "") orderInfo.DeliveryCountryCode = "SE";
+                if (deliveryCountryCode.TrimEnd() == "") orderInfo.DeliveryCountryCode = "SE";
                 else
                 {
-                    orderInfo.DeliveryCountryCode = temp10.TrimEnd();
+                    orderInfo.DeliveryCountryCode = deliveryCountryCode.TrimEnd();
                 }
 
                 //Get PaymentCode Customer cardfile
@@ -1291,8 +1291,8 @@ namespace GalveVia.Managers
                 }
 
                 //Get PaymentCode
-                string temp14 = new string(' ', 8);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderBetvillkor, ref temp14, 8);
+                string paymentTermsCode = new string(' ', 8);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderBetvillkor, ref paymentTermsCode, 8);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1300,10 +1300,10 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.PaymentTermsCode = temp14.TrimEnd();
+                orderInfo.PaymentTermsCode = paymentTermsCode.TrimEnd();
                 //Get DeliveryCode
-                string temp14a = new string(' ', 8);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevsatt, ref temp14a, 8);
+                string deliveryTermsCode = new string(' ', 8);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderLevsatt, ref deliveryTermsCode, 8);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1311,11 +1311,11 @@ namespace GalveVia.Managers
                     Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.DeliveryTermsCode = temp14a.TrimEnd();
+                orderInfo.DeliveryTermsCode = deliveryTermsCode.TrimEnd();
 
                 //Get YourOrderNumber
-                string temp23 = new string(' ', 25);
-                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderErtOrdernr, ref temp23, 24);
+                string yourOrderNumber = new string(' ', 25);
+                adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderErtOrdernr, ref yourOrderNumber, 24);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1323,7 +1323,7 @@ namespace GalveVia.Managers
                     adkError = Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.YourOrderNumber = temp23;
+                orderInfo.YourOrderNumber = yourOrderNumber;
                 //Hämta antalet rader 
                 double iRows = 0.0;
                 adkError = Api.AdkGetDouble(iHandle, (int)Api.EOrder.eOrderNrader, ref iRows);
