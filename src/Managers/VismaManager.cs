@@ -287,11 +287,11 @@ namespace GalveVia.Managers
             Api.AdkLongToDate(iLongOrderDate, ref sDate, 11);
             orderInfo.OrderDate = Convert.ToDateTime(sDate);
             //DeliveryDate
-            int iLongOrderDate1 = 0;
-            Api.AdkGetDate(iHandle, (int)Api.EOrder.eOrderDatumTid, ref iLongOrderDate1);
-            string sDate1 = new string(' ', 11);
-            Api.AdkLongToDate(iLongOrderDate1, ref sDate1, 11);
-            orderInfo.DeliveryDate = Convert.ToDateTime(sDate1);
+            int iLongDeliveryDate = 0;
+            Api.AdkGetDate(iHandle, (int)Api.EOrder.eOrderDatumTid, ref iLongDeliveryDate);
+            string sDeliveryDate = new string(' ', 11);
+            Api.AdkLongToDate(iLongDeliveryDate, ref sDeliveryDate, 11);
+            orderInfo.DeliveryDate = Convert.ToDateTime(sDeliveryDate);
             //Get Customer number
             string customerNo = new string(' ', 16);
             adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderOrderAvKundNr, ref customerNo, 16);
@@ -648,8 +648,8 @@ namespace GalveVia.Managers
                         adkError = Api.AdkDeleteStruct(iHandle);
                         return rc;
                     }
-                    string SrecordType = new string(' ', 16);
-                    adkError = Api.AdkGetStr(iHandleRow, (int)Api.ERad.eRadArtNr, ref SrecordType, 16);
+                    string articleNo = new string(' ', 16);
+                    adkError = Api.AdkGetStr(iHandleRow, (int)Api.ERad.eRadArtNr, ref articleNo, 16);
                     if (adkError.lRc != 0)
                     {
                         rc.ErrorCode = 1;
@@ -658,7 +658,7 @@ namespace GalveVia.Managers
                         return rc;
                     }
                     // Rows with no article number, such as text rows, add no weight.
-                    if (SrecordType.TrimEnd() != "")
+                    if (articleNo.TrimEnd() != "")
                     {
                         double rad1Antal = 0;
                         adkError = Api.AdkGetDouble(iHandleRow, (int)Api.ERad.eRadAntal, ref rad1Antal);
@@ -674,7 +674,7 @@ namespace GalveVia.Managers
                             // GetWeightForArt always returns ErrorCode 0 and a double, so an
                             // article that is missing or unreadable contributes weight 0 instead
                             // of failing the document.
-                            var retValWeight = GetWeightForArt(SrecordType.TrimEnd());
+                            var retValWeight = GetWeightForArt(articleNo.TrimEnd());
                             double weight = (double)retValWeight.ReturnValue;
                             double Rad1Weight = weight * rad1Antal;
                             totalOrderWeight = totalOrderWeight + Rad1Weight;
@@ -1052,11 +1052,11 @@ namespace GalveVia.Managers
                 }
 
                 // DeliveryDate
-                int iLongOrderDate1 = 0;
-                Api.AdkGetDate(iHandle, (int)Api.EOrder.eOrderDatumTid, ref iLongOrderDate1);
-                string sDate1 = new string(' ', 11);
-                Api.AdkLongToDate(iLongOrderDate1, ref sDate1, 11);
-                orderInfo.DeliveryDate = Convert.ToDateTime(sDate1);
+                int iLongDeliveryDate = 0;
+                Api.AdkGetDate(iHandle, (int)Api.EOrder.eOrderDatumTid, ref iLongDeliveryDate);
+                string sDeliveryDate = new string(' ', 11);
+                Api.AdkLongToDate(iLongDeliveryDate, ref sDeliveryDate, 11);
+                orderInfo.DeliveryDate = Convert.ToDateTime(sDeliveryDate);
                 // Get Customer number
                 string customerNo = new string(' ', 16);
                 adkError = Api.AdkGetStr(iHandle, (int)Api.EOrder.eOrderOrderAvKundNr, ref customerNo, 16);
@@ -1352,8 +1352,8 @@ namespace GalveVia.Managers
                             adkError = Api.AdkDeleteStruct(iHandle);
                             return rc;
                         }
-                        string SrecordType = new string(' ', 16);
-                        adkError = Api.AdkGetStr(iHandleRow, (int)Api.ERad.eRadArtNr, ref SrecordType, 16);
+                        string articleNo = new string(' ', 16);
+                        adkError = Api.AdkGetStr(iHandleRow, (int)Api.ERad.eRadArtNr, ref articleNo, 16);
                         if (adkError.lRc != 0)
                         {
                             rc.ErrorCode = 1;
@@ -1361,7 +1361,7 @@ namespace GalveVia.Managers
                             adkError = Api.AdkDeleteStruct(iHandle);
                             return rc;
                         }
-                        if (SrecordType.TrimEnd() != "")
+                        if (articleNo.TrimEnd() != "")
                         {
                             double rad1Antal = 0;
                             adkError = Api.AdkGetDouble(iHandleRow, (int)Api.ERad.eRadAntal, ref rad1Antal);
@@ -1374,7 +1374,7 @@ namespace GalveVia.Managers
                             }
                             if (rad1Antal > 0)
                             {
-                                var retValWeight = GetWeightForArt(SrecordType.TrimEnd());
+                                var retValWeight = GetWeightForArt(articleNo.TrimEnd());
                                 double weight = (double)retValWeight.ReturnValue;
                                 double Rad1Weight = weight * rad1Antal;
                                 totalOrderWeight = totalOrderWeight + Rad1Weight;
