@@ -78,11 +78,11 @@ namespace GalveVia.Managers
                 rc.ErrorText = "Fel vid AdkSetDouble. Felkod: " + adkError.lRc;
                 return rc;
             }
-            double iDouble = 0;
-            adkError = Api.AdkGetDouble(iHandle, 0, ref iDouble);
+            double foundDocumentNo = 0;
+            adkError = Api.AdkGetDouble(iHandle, 0, ref foundDocumentNo);
             // The record AdkFind positioned on is a different order, so the requested number does
             // not exist.
-            if (inDoucumentNo != iDouble)
+            if (inDoucumentNo != foundDocumentNo)
             {
                 adkError = Api.AdkDeleteStruct(iHandle);
                 rc.ErrorCode = 0;
@@ -140,10 +140,10 @@ namespace GalveVia.Managers
                 rc.ErrorText = "Fel vid AdkSetDouble. Felkod: " + adkError.lRc;
                 return rc;
             }
-            double iDouble = 0;
-            adkError = Api.AdkGetDouble(iHandle, 0, ref iDouble);
+            double foundDocumentNo = 0;
+            adkError = Api.AdkGetDouble(iHandle, 0, ref foundDocumentNo);
             // The record found is a different invoice, so the requested number does not exist.
-            if (inDoucumentNo != iDouble)
+            if (inDoucumentNo != foundDocumentNo)
             {
                 adkError = Api.AdkDeleteStruct(iHandle);
                 rc.ErrorCode = 0;
@@ -214,8 +214,8 @@ namespace GalveVia.Managers
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            double iDouble = 0;
-            adkError = Api.AdkGetDouble(iHandle, 0, ref iDouble);
+            double foundDocumentNo = 0;
+            adkError = Api.AdkGetDouble(iHandle, 0, ref foundDocumentNo);
             if (adkError.lRc != 0)
             {
                 rc.ErrorCode = 1;
@@ -225,14 +225,14 @@ namespace GalveVia.Managers
             }
             // Guards against AdkFind having positioned on a nearby document instead of the
             // requested one.
-            if (iDouble != inVismaOrderNo)
+            if (foundDocumentNo != inVismaOrderNo)
             {
                 rc.ErrorCode = 1;
                 rc.ErrorText = "Dokument " + inVismaOrderNo + " hittades ej i Visma.";
                 adkError = Api.AdkDeleteStruct(iHandle);
                 return rc;
             }
-            orderInfo.VismaOrderNo = iDouble;
+            orderInfo.VismaOrderNo = foundDocumentNo;
             //Get Ocrnumber
             if (inRegister == "4")
             {
@@ -901,8 +901,8 @@ namespace GalveVia.Managers
             while (adkError.lRc == 0)
             {
                 VismaOrder orderInfo = new VismaOrder();
-                double iDouble = 0;
-                adkError = Api.AdkGetDouble(iHandle, 0, ref iDouble);
+                double foundDocumentNo = 0;
+                adkError = Api.AdkGetDouble(iHandle, 0, ref foundDocumentNo);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -910,7 +910,7 @@ namespace GalveVia.Managers
                     adkError = Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                orderInfo.VismaOrderNo = iDouble;
+                orderInfo.VismaOrderNo = foundDocumentNo;
                 // Order Date
                 int iLongOrderDate = 0;
                 Api.AdkGetDate(iHandle, (int)Api.EOrder.eOrderDatum, ref iLongOrderDate);
@@ -1837,8 +1837,8 @@ namespace GalveVia.Managers
                     adkError = Api.AdkDeleteStruct(iHandle);
                     return rc;
                 }
-                double iDouble = 0;
-                adkError = Api.AdkGetDouble(iHandle, 0, ref iDouble);
+                double foundDocumentNo = 0;
+                adkError = Api.AdkGetDouble(iHandle, 0, ref foundDocumentNo);
                 if (adkError.lRc != 0)
                 {
                     rc.ErrorCode = 1;
@@ -1848,7 +1848,7 @@ namespace GalveVia.Managers
                 }
                 // Compares as text, so the number must be written exactly as double.ToString would
                 // render it, with no leading zeros.
-                if (iDouble.ToString() != inDocNo.Substring(1))
+                if (foundDocumentNo.ToString() != inDocNo.Substring(1))
                 {
                     rc.ErrorCode = 1;
                     rc.ErrorText = "Dokument " + inDocNo.Substring(1) + " hittades ej i Visma.";
@@ -1989,15 +1989,15 @@ namespace GalveVia.Managers
                 VismaConnectManager.CloseVismaConnection();
                 return false;
             }
-            double iDouble = 0;
-            adkError = Api.AdkGetDouble(iHandle, 0, ref iDouble);
+            double foundDocumentNo = 0;
+            adkError = Api.AdkGetDouble(iHandle, 0, ref foundDocumentNo);
             if (adkError.lRc != 0)
             {
                 adkError = Api.AdkDeleteStruct(iHandle);
                 VismaConnectManager.CloseVismaConnection();
                 return false;
             }
-            if (iDouble != Convert.ToDouble(inDocument))
+            if (foundDocumentNo != Convert.ToDouble(inDocument))
             {
                 adkError = Api.AdkDeleteStruct(iHandle);
                 VismaConnectManager.CloseVismaConnection();
@@ -2091,8 +2091,8 @@ namespace GalveVia.Managers
                 Api.AdkClose();
                 return false;
             }
-            double iDouble = 0;
-            adkError = Api.AdkGetDouble(iHandle, 0, ref iDouble);
+            double foundDocumentNo = 0;
+            adkError = Api.AdkGetDouble(iHandle, 0, ref foundDocumentNo);
             if (adkError.lRc != 0)
             {
                 Log.Error("Fel vid hämtning av funnet dokumentnummer. Felkod: " + adkError.lRc);
@@ -2101,7 +2101,7 @@ namespace GalveVia.Managers
             }
             // Text comparison, as in UpdateKolliNoToVisma. OrderNumber must be written as
             // double.ToString renders it.
-            if (iDouble.ToString() != model.OrderNumber.Trim())
+            if (foundDocumentNo.ToString() != model.OrderNumber.Trim())
             {
                 Log.Error("Dokument " + model.OrderNumber + " hittades ej i Visma.");
                 adkError = Api.AdkDeleteStruct(iHandle);
