@@ -1676,10 +1676,8 @@ namespace GalveVia.Managers
             // object instead of the comment field.
             if (GalveVia.Properties.Settings.Default.CustomerUnique == "Zentavik")
             {
-                Order ft;
-                Order f = new Order();
-                f.DocumentNumber = inDocNo.TrimStart('O');
-                ft = f;
+                Order ft = new Order();
+                ft.DocumentNumber = inDocNo.TrimStart('O');
                 // AdkFind may land on a nearby order, so the number found must be the one asked for.
                 if (ft.Find() && ft.DocumentNumber == inDocNo.TrimStart('O'))
                 {
