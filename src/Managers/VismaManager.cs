@@ -1668,8 +1668,8 @@ namespace GalveVia.Managers
 
             // Builds "date;parcel numbers", so the array always has at least two parts: the date
             // and each ';'-separated parcel number.
-            string outDate = "" + System.DateTime.Now.ToShortDateString() + ";" + inKolliNo;
-            string[] splitKolliNos = outDate.Split(';');
+            string dateAndKolliNos = "" + System.DateTime.Now.ToShortDateString() + ";" + inKolliNo;
+            string[] splitKolliNos = dateAndKolliNos.Split(';');
 
             #region Saved in Text
             // For this configured customer the numbers are written as text rows through the Order
@@ -1703,7 +1703,7 @@ namespace GalveVia.Managers
                         {
                             DocumentRow R = new DocumentRow();
                             R.RowType = "T";
-                            R.RowText = outDate;
+                            R.RowText = dateAndKolliNos;
                             ft.Rows.Add(R);
                             foreach (string lin in splitKolliNos)
                             {
@@ -1717,7 +1717,7 @@ namespace GalveVia.Managers
                         {
                             DocumentRow R = new DocumentRow();
                             R.RowType = "T";
-                            R.RowText = outDate;
+                            R.RowText = dateAndKolliNos;
                             ft.Rows.Add(R);
                         }
 
