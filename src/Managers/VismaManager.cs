@@ -1654,8 +1654,8 @@ namespace GalveVia.Managers
         {
             if (input == null || input.Length < length)
                 return input;
-            int iNextSpace = input.LastIndexOf(";", length, StringComparison.Ordinal);
-            return string.Format("{0}", input.Substring(0, (iNextSpace > 0) ? iNextSpace : length).Trim());
+            int iLastSemicolon = input.LastIndexOf(";", length, StringComparison.Ordinal);
+            return input.Substring(0, (iLastSemicolon > 0) ? iLastSemicolon : length).Trim();
         }
 
         /// <summary>
