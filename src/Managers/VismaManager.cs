@@ -526,10 +526,10 @@ namespace GalveVia.Managers
             //Get PaymentCode Customer cardfile
             if (orderInfo.CustomerNo != "")
             {
-                var retVal1 = GetCustomerInfoByCustomerNo(orderInfo.CustomerNo);
-                if (retVal1.ErrorCode == 0)
+                var retValCustomer = GetCustomerInfoByCustomerNo(orderInfo.CustomerNo);
+                if (retValCustomer.ErrorCode == 0)
                 {
-                    CustomerRegInfo custRegInfo = (CustomerRegInfo)retVal1.ReturnValue;
+                    CustomerRegInfo custRegInfo = (CustomerRegInfo)retValCustomer.ReturnValue;
                     orderInfo.BillingTel1 = custRegInfo.BillTel1;
                     orderInfo.BillingTel2 = custRegInfo.BillTel2;
                     orderInfo.BillingTel3 = custRegInfo.BillTel3;
