@@ -270,10 +270,10 @@ namespace GalveVia.Managers
 
                 // The note logic runs only when a configured service matches the nShift delivery
                 // code.
-                var flag = myServiceTemps != null;
-                if (myServiceTemps.Count() == 0) flag = false;
+                var hasService = myServiceTemps != null;
+                if (myServiceTemps.Count() == 0) hasService = false;
 
-                if (flag)
+                if (hasService)
                 {
                     var myServiceTemp = myServiceTemps.First();
                     if (myServiceTemp.NoteInfo != null)
@@ -485,20 +485,20 @@ namespace GalveVia.Managers
                     sw.WriteLine("<val n=\"amount\">" + orderToSend.OrderTotal.ToString() + "</val>");
 
                     var documentType = orderToSend.DocumentType;
-                    var option = orderToSend.VismaOrderNo.ToString();
+                    var reference = orderToSend.VismaOrderNo.ToString();
                     // Only document types "O" and "F" read a COD reference setting. Any other
                     // type, or an unknown setting value, keeps the plain order number.
                     if (documentType == "O")
                         switch (sharedOrlocalGalveViaIniFileManager.Read("COD", "Order"))
                         {
                             case "ONr":
-                                option = orderToSend.VismaOrderNo.ToString();
+                                reference = orderToSend.VismaOrderNo.ToString();
                                 break;
                             case "ONrCNr":
                                 // The result is assigned to a string, so this concatenates the two
                                 // values. For example, order 1234 and customer "567" give
                                 // "1234567".
-                                option = orderToSend.VismaOrderNo + orderToSend.CustomerNo;
+                                reference = orderToSend.VismaOrderNo + orderToSend.CustomerNo;
                                 break;
                         }
 
@@ -506,17 +506,17 @@ namespace GalveVia.Managers
                         switch (sharedOrlocalGalveViaIniFileManager.Read("COD", "Faktura"))
                         {
                             case "INr":
-                                option = orderToSend.VismaOrderNo.ToString();
+                                reference = orderToSend.VismaOrderNo.ToString();
                                 break;
                             case "INrCNr":
-                                option = orderToSend.VismaOrderNo + orderToSend.CustomerNo;
+                                reference = orderToSend.VismaOrderNo + orderToSend.CustomerNo;
                                 break;
                             case "OcrNr":
-                                option = orderToSend.Ocr.ToString();
+                                reference = orderToSend.Ocr.ToString();
                                 break;
                         }
 
-                    sw.WriteLine("<val n=\"reference\">" + XmlText(option) + "</val>");
+                    sw.WriteLine("<val n=\"reference\">" + XmlText(reference) + "</val>");
                     if (orderToSend.WayOfDeliveryUnifaun == "ASPOC" && choiceCode != "")
                         switch (choiceType)
                         {
@@ -552,18 +552,18 @@ namespace GalveVia.Managers
 
                 sw.WriteLine("</service>");
 
-                var weightSre = "";
+                var weightSpec = "";
                 // If several WeightSpec settings exist, the last non-empty one wins.
                 if (orderToSend.KolliSetting?.SettingsList != null && orderToSend.KolliSetting.SettingsList.Length != 0)
                     foreach (var ks in orderToSend.KolliSetting.SettingsList)
                         if (ks.SettingCode == "WeightSpec" && ks.DefaultValue != "")
-                            weightSre = ks.DefaultValue;
+                            weightSpec = ks.DefaultValue;
 
-                if (weightSre == "Totalt för alla kolli")
+                if (weightSpec == "Totalt för alla kolli")
                     sw.WriteLine("<container type=\"parcel\" measure=\"totals\">");
 
                 // An empty WeightSpec is treated the same as "Per kolli".
-                if (weightSre == "Per kolli" || weightSre == "") sw.WriteLine("<container type=\"parcel\">");
+                if (weightSpec == "Per kolli" || weightSpec == "") sw.WriteLine("<container type=\"parcel\">");
 
                 sw.WriteLine("<val n=\"copies\">1</val>");
 
