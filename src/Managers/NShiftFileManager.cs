@@ -1235,18 +1235,18 @@ namespace GalveVia.Managers
                                 // only if its own condition holds.
                                 if (noteChoices != null)
                                 {
-                                    foreach (var noteChoice2 in noteChoices)
+                                    foreach (var noteChoice in noteChoices)
                                     {
                                         anyChoice = false;
-                                        var unicode2 = noteChoice2.UniCode.ToLower();
-                                        switch (noteChoice2.Type)
+                                        var unicode = noteChoice.UniCode.ToLower();
+                                        switch (noteChoice.Type)
                                         {
                                             case "Telefon":
-                                                if (telText != "" && noteChoice2.UseCode == "True")
+                                                if (telText != "" && noteChoice.UseCode == "True")
                                                     anyChoice = true;
                                                 break;
                                             case "Sms":
-                                                if (settings.SMSNo != "" && noteChoice2.UseCode == "True")
+                                                if (settings.SMSNo != "" && noteChoice.UseCode == "True")
                                                 {
                                                     if (orderToSend.BillingCountryCode == "SE")
                                                     {
@@ -1265,15 +1265,15 @@ namespace GalveVia.Managers
 
                                                 break;
                                             case "E-post":
-                                                if (settings.Epost != "" && noteChoice2.UseCode == "True")
+                                                if (settings.Epost != "" && noteChoice.UseCode == "True")
                                                     anyChoice = true;
                                                 break;
                                             case "Fax":
-                                                if (orderToSend.BillingFax != "" && noteChoice2.UseCode == "True")
+                                                if (orderToSend.BillingFax != "" && noteChoice.UseCode == "True")
                                                     anyChoice = true;
                                                 break;
                                             case "Brev":
-                                                if (noteChoice2.UseCode == "True") anyChoice = true;
+                                                if (noteChoice.UseCode == "True") anyChoice = true;
                                                 break;
                                         }
 
@@ -1282,18 +1282,18 @@ namespace GalveVia.Managers
                                             if ((orderToSend.PaymentTermsCode.TrimEnd(null) == "PF" ||
                                                  orderToSend.PaymentTermsCode.TrimEnd(null) == "COD") && isCodNoteService)
                                             {
-                                                noteChoiceCode = noteChoice2.UniCode.ToLower();
-                                                noteChoiceType = noteChoice2.Type;
+                                                noteChoiceCode = noteChoice.UniCode.ToLower();
+                                                noteChoiceType = noteChoice.Type;
                                                 break;
                                             }
 
                                             if (orderToSend.WayOfDeliveryUnifaun == "ASPO" ||
                                                 orderToSend.WayOfDeliveryUnifaun == "ASPOR")
-                                                switch (noteChoice2.Type)
+                                                switch (noteChoice.Type)
                                                 {
                                                     case "Sms":
                                                         sw.WriteLine("<addon adnid=\"" +
-                                                                     noteChoice2.UniCode.ToLower() + "\">");
+                                                                     noteChoice.UniCode.ToLower() + "\">");
                                                         sw.WriteLine("<val n=\"misctype\">sms</val>");
                                                         sw.WriteLine("<val n=\"misc\">" + XmlText(settings.SMSNo) + "</val>");
                                                         sw.WriteLine("</addon>");
@@ -1301,7 +1301,7 @@ namespace GalveVia.Managers
                                                         break;
                                                     case "E-post":
                                                         sw.WriteLine("<addon adnid=\"" +
-                                                                     noteChoice2.UniCode.ToLower() + "\">");
+                                                                     noteChoice.UniCode.ToLower() + "\">");
                                                         sw.WriteLine("<val n=\"misctype\">email</val>");
                                                         sw.WriteLine("<val n=\"misc\">" + XmlText(settings.Epost) + "</val>");
                                                         sw.WriteLine("</addon>");
@@ -1309,7 +1309,7 @@ namespace GalveVia.Managers
                                                         break;
                                                     case "Brev":
                                                         sw.WriteLine("<addon adnid=\"" +
-                                                                     noteChoice2.UniCode.ToLower() + "\">");
+                                                                     noteChoice.UniCode.ToLower() + "\">");
                                                         sw.WriteLine("<val n=\"misctype\">letter</val>");
                                                         sw.WriteLine("</addon>");
                                                         noteDone = true;
@@ -1317,7 +1317,7 @@ namespace GalveVia.Managers
                                                 }
                                             else if (orderToSend.WayOfDeliveryUnifaun == "BHP")
                                             {
-                                                sw.WriteLine("<addon adnid=\"" + noteChoice2.UniCode.ToLower() +
+                                                sw.WriteLine("<addon adnid=\"" + noteChoice.UniCode.ToLower() +
                                                              "\">");
                                                 sw.WriteLine("<val n=\"text3\">" + XmlText(settings.SMSNo) + " </val>");
                                                 sw.WriteLine("</addon>");
@@ -1333,7 +1333,7 @@ namespace GalveVia.Managers
                                             }
                                             else
                                             {
-                                                sw.WriteLine("<addon adnid=\"" + noteChoice2.UniCode.ToLower() +
+                                                sw.WriteLine("<addon adnid=\"" + noteChoice.UniCode.ToLower() +
                                                              "\"/>");
                                                 break;
                                             }
