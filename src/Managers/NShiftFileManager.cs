@@ -703,7 +703,7 @@ namespace GalveVia.Managers
 
                 // If a P25 service is configured, a modal dialog is shown before anything is
                 // written. This happens even when the path check below then fails.
-                var p25Services = myServices.Filter(p25 => p25.UniCode == "P25");
+                var p25Services = myServices.Filter(service => service.UniCode == "P25");
                 if (p25Services.Any())
                 {
                     var p25Form = new P25();
@@ -857,7 +857,7 @@ namespace GalveVia.Managers
                 // Receiver-level special add-ons are written as raw name/value pairs without
                 // escaping.
                 var specAddOns =
-                    settings.SpecialAddons.Where(rs => rs.Place.Equals("receiver"));
+                    settings.SpecialAddons.Where(addon => addon.Place.Equals("receiver"));
 
                 foreach (var specAdd in specAddOns)
                     sw.WriteLine("<val n=\"" + specAdd.Name + "\">" + specAdd.Value + "</val>");
@@ -870,11 +870,11 @@ namespace GalveVia.Managers
                 var hasReturnTo = false;
                 try
                 {
-                    var myOption = SpecialAddons();
-                    if (myOption.IsNotEmpty())
+                    var specialAddons = SpecialAddons();
+                    if (specialAddons.IsNotEmpty())
                     {
 
-                    var doc = myOption.Value();
+                    var doc = specialAddons.Value();
                     // Entries are matched on the trimmed LevSatt attribute against the current
                     // nShift delivery code.
                     var specials = doc.Root.Elements("Special")
@@ -922,7 +922,7 @@ namespace GalveVia.Managers
                 }
 
                 specAddOns =
-                    settings.SpecialAddons.Where(sds => sds.Place.Equals("sender"));
+                    settings.SpecialAddons.Where(addon => addon.Place.Equals("sender"));
                 // The shipper sender element is written only when sender-level add-ons or a
                 // partner id exist.
                 if (specAddOns.Count() > 0 || !string.IsNullOrEmpty(settings.parid))
@@ -1038,7 +1038,7 @@ namespace GalveVia.Managers
                 // Only service-level add-ons with no target service belong directly in the service
                 // element. Ones with a service name are written inside that add-on below.
                 specAddOns =
-                    settings.SpecialAddons.Where(ses => ses.Place.Equals("service") && ses.Service.Equals(""));
+                    settings.SpecialAddons.Where(addon => addon.Place.Equals("service") && addon.Service.Equals(""));
                 foreach (var specAdd in specAddOns)
                     sw.WriteLine("<val n=\"" + specAdd.Name + "\">" + specAdd.Value + "</val>");
 
@@ -1368,9 +1368,9 @@ namespace GalveVia.Managers
                         sw.WriteLine("<val n=\"amount\">" + orderToSend.OrderTotal.ToString() + "</val>");
                     }
 
-                    var txtattr = orderToSend.DocumentType;
+                    var documentType = orderToSend.DocumentType;
                     var reference = orderToSend.VismaOrderNo.ToString();
-                    if (txtattr == "O")
+                    if (documentType == "O")
                         switch (sharedOrlocalGalveViaIniFileManager.Read("COD", "Order"))
                         {
                             case "ONr":
@@ -1381,7 +1381,7 @@ namespace GalveVia.Managers
                                 break;
                         }
 
-                    if (txtattr == "F")
+                    if (documentType == "F")
                         switch (sharedOrlocalGalveViaIniFileManager.Read("COD", "Faktura"))
                         {
                             case "INr":
@@ -1462,10 +1462,10 @@ namespace GalveVia.Managers
                     {
                         sw.WriteLine("<addon adnid=\"" + servAdd + "\">");
 
-                        var specAddOns2 =
-                            settings.SpecialAddons.Where(ss => ss.Service.Equals(servAdd));
+                        var serviceSpecAddOns =
+                            settings.SpecialAddons.Where(addon => addon.Service.Equals(servAdd));
 
-                        foreach (var specAdd in specAddOns2)
+                        foreach (var specAdd in serviceSpecAddOns)
                             sw.WriteLine("<val n=\"" + specAdd.Name + "\">" + specAdd.Value + "</val>");
 
                         sw.WriteLine("</addon>");
@@ -1474,7 +1474,7 @@ namespace GalveVia.Managers
                 sw.WriteLine("</service>");
 
                 // One container is written per package row. An empty NumOfKolli means one copy.
-                foreach (var semt in settings.Kollis)
+                foreach (var kolli in settings.Kollis)
                 {
                     if (settings.KolliChoice.Text == "Totalt för alla kolli")
                         sw.WriteLine("<container type=\"parcel\" measure=\"totals\">");
@@ -1482,31 +1482,31 @@ namespace GalveVia.Managers
                     if (settings.KolliChoice.Text == "Per kolli" || settings.KolliChoice.Text == "")
                         sw.WriteLine("<container type=\"parcel\">");
 
-                    if (semt.NumOfKolli == "")
+                    if (kolli.NumOfKolli == "")
                         sw.WriteLine("<val n=\"copies\">1</val>");
                     else
-                        sw.WriteLine("<val n=\"copies\">" + semt.NumOfKolli + "</val>");
+                        sw.WriteLine("<val n=\"copies\">" + kolli.NumOfKolli + "</val>");
 
 
-                    if (semt.GoodsMark != "")
-                        sw.WriteLine("<val n=\"marking\">" + XmlText(semt.GoodsMark) + "</val>");
+                    if (kolli.GoodsMark != "")
+                        sw.WriteLine("<val n=\"marking\">" + XmlText(kolli.GoodsMark) + "</val>");
                     ;
-                    if (semt.Weight != "")
-                        sw.WriteLine("<val n=\"weight\">" + semt.Weight + "</val>");
-                    if (semt.Volume != "")
-                        sw.WriteLine("<val n=\"volume\">" + semt.Volume + "</val>");
-                    if (semt.Length != "")
-                        sw.WriteLine("<val n=\"length\">" + semt.Length + "</val>");
-                    if (semt.Width != "")
-                        sw.WriteLine("<val n=\"width\">" + semt.Width + "</val>");
-                    if (semt.Height != "")
-                        sw.WriteLine("<val n=\"height\">" + semt.Height + "</val>");
-                    if (semt.Area != "")
-                        sw.WriteLine("<val n=\"area\">" + semt.Area + "</val>");
-                    if (semt.Content != "")
-                        sw.WriteLine("<val n=\"contents\">" + XmlText(semt.Content) + "</val>");
-                    if (semt.Kollislag != "")
-                        sw.WriteLine("<val n=\"packagecode\">" + semt.Kollislag + "</val>");
+                    if (kolli.Weight != "")
+                        sw.WriteLine("<val n=\"weight\">" + kolli.Weight + "</val>");
+                    if (kolli.Volume != "")
+                        sw.WriteLine("<val n=\"volume\">" + kolli.Volume + "</val>");
+                    if (kolli.Length != "")
+                        sw.WriteLine("<val n=\"length\">" + kolli.Length + "</val>");
+                    if (kolli.Width != "")
+                        sw.WriteLine("<val n=\"width\">" + kolli.Width + "</val>");
+                    if (kolli.Height != "")
+                        sw.WriteLine("<val n=\"height\">" + kolli.Height + "</val>");
+                    if (kolli.Area != "")
+                        sw.WriteLine("<val n=\"area\">" + kolli.Area + "</val>");
+                    if (kolli.Content != "")
+                        sw.WriteLine("<val n=\"contents\">" + XmlText(kolli.Content) + "</val>");
+                    if (kolli.Kollislag != "")
+                        sw.WriteLine("<val n=\"packagecode\">" + kolli.Kollislag + "</val>");
 
                     sw.WriteLine("</container>");
                 }
@@ -1537,10 +1537,10 @@ namespace GalveVia.Managers
                 if (!string.IsNullOrEmpty(settings.europallets))
                     sw.WriteLine("<val n=\"eurpallets\">" + settings.europallets + "</val>");
 
-                var specAddOns3 =
-                    settings.SpecialAddons.Where(ss => ss.Place.Equals("shipment"));
+                var shipmentSpecAddOns =
+                    settings.SpecialAddons.Where(addon => addon.Place.Equals("shipment"));
 
-                foreach (var specAdd in specAddOns3)
+                foreach (var specAdd in shipmentSpecAddOns)
                     sw.WriteLine("<val n=\"" + specAdd.Name + "\">" + specAdd.Value + "</val>");
 
                 // A customs declaration is written only when a document type is chosen. It always
