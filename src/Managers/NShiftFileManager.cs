@@ -85,7 +85,6 @@ namespace GalveVia.Managers
                 if (printerId != "") sw.WriteLine("<val n=\"printer\">" + printerId + "</val>");
                 sw.WriteLine("<val n=\"expinfix\">" + DateTime.Now.ToLongTimeString() + "</val>");
                 sw.WriteLine("<val n=\"origin\">UT" + Assembly.GetExecutingAssembly().GetName().Version + "</val>");
-                ;
                 var tempServices = myServices.Filter(n => n.VismaCode == orderToSend.WayOfDeliveryVisma);
                 if (tempServices.Any())
                 {
@@ -737,7 +736,6 @@ namespace GalveVia.Managers
                 if (printerId != "") sw.WriteLine("<val n=\"printer\">" + printerId + "</val>");
                 sw.WriteLine("<val n=\"expinfix\">" + DateTime.Now.ToLongTimeString() + "</val>");
                 sw.WriteLine("<val n=\"origin\">UT" + Assembly.GetExecutingAssembly().GetName().Version + "</val>");
-                ;
                 var tempServices = myServices.Filter(n => n.VismaCode == orderToSend.WayOfDeliveryVisma);
                 if (tempServices.Any())
                 {
@@ -1490,7 +1488,6 @@ namespace GalveVia.Managers
 
                     if (kolli.GoodsMark != "")
                         sw.WriteLine("<val n=\"marking\">" + XmlText(kolli.GoodsMark) + "</val>");
-                    ;
                     if (kolli.Weight != "")
                         sw.WriteLine("<val n=\"weight\">" + kolli.Weight + "</val>");
                     if (kolli.Volume != "")
