@@ -1605,13 +1605,13 @@ namespace GalveVia.Managers
             IniFileManager iniFileManager =
                 AppFilesUtils.LocalGalveViaIniFileManager();
             var path = iniFileManager.Read("PATH", "ReportFilePath");
-            var str = path + "\\Arkiv";
+            var archivePath = path + "\\Arkiv";
             // Creating the folder is outside the try block, so a failure here throws to the caller
             // instead of returning an error.
-            if (!System.IO.Directory.Exists(str)) System.IO.Directory.CreateDirectory(str);
+            if (!System.IO.Directory.Exists(archivePath)) System.IO.Directory.CreateDirectory(archivePath);
 
 
-            var destFile = str + "\\" + System.IO.Path.GetFileName(fileName);
+            var destFile = archivePath + "\\" + System.IO.Path.GetFileName(fileName);
 
             try
             {
