@@ -19,8 +19,8 @@ namespace GalveVia.Managers {
         public static void LoadSpcs() {
             // If no registry key holds AdkDll, the path falls back to an empty folder and Adk.dll
             // is looked up by name alone. The handle LoadLibrary returns is not checked.
-            string valueText = GetWinReg("AdkDll").Or("");
-            LoadLibrary(Path.Combine(valueText, "Adk.dll"));
+            string adkDllFolder = GetWinReg("AdkDll").Or("");
+            LoadLibrary(Path.Combine(adkDllFolder, "Adk.dll"));
         }
 
         public static bool Connect(VismaAdministrationCompany company) {
