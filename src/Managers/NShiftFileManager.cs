@@ -983,7 +983,7 @@ namespace GalveVia.Managers
                 // KolliSetting gives an empty sequence.
                 var kollisettings =
                     Option<KolliSetting>.WithValue(orderToSend.KolliSetting).ToList().FlatMap(
-                            new Func<KolliSetting, IEnumerable<KSetting>>(kolliSetting => kolliSetting.SettingsList))
+                            kolliSetting => kolliSetting.SettingsList)
                         .Filter(kSetting => kSetting.SettingCode == "HaemtSt");
                 foreach (var ks in kollisettings)
                 {
